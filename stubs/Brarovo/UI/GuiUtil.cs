@@ -1,0 +1,42 @@
+// Stand-in for the host application's UI: its message boxes.
+using System;
+using System.Windows.Forms;
+
+namespace Brarovo.UI.Common.Helpers
+{
+    public static class GuiUtil
+    {
+        /// <summary>When set (tests), answers each message box with the text it is given instead of showing it.</summary>
+        public static Func<string, DialogResult> AutoAnswer;
+
+        public static void ShowInfoMessage(IWin32Window owner, string text)
+        {
+            ShowMessageBox(owner, text, "Информация", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        public static void ShowErrorMessage(IWin32Window owner, string text)
+        {
+            ShowMessageBox(owner, text, "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+
+        public static void ShowWarningMessage(IWin32Window owner, string text, bool unused)
+        {
+            ShowMessageBox(owner, text, "Предупреждение", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+        }
+
+        public static DialogResult ShowYesCancelMessageBox(IWin32Window owner, string text)
+        {
+            return ShowMessageBox(owner, text, "Подтверждение", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+        }
+
+        public static DialogResult ShowMessageBox(IWin32Window owner, string text, string caption,
+            MessageBoxButtons buttons, MessageBoxIcon icon)
+        {
+            if (AutoAnswer != null)
+            {
+                return AutoAnswer(text);
+            }
+            return MessageBox.Show(owner, text, caption, buttons, icon);
+        }
+    }
+}
