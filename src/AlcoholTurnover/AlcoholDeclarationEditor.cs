@@ -79,7 +79,7 @@ namespace Brarovo.UI.AlcoholTurnover
             var creator = alcoholDeclarationController.Settings.Creator as AlcoholDeclarationCreatorBase;
             if (creator != null)
             {
-                if(creator.Version == AlcoholDeclarationVersion.Strong_v40 || creator.Version == AlcoholDeclarationVersion.Strong_v37)
+                if(creator.Version == AlcoholDeclarationVersion.Strong_v37)
                 {
                     ddbDeclarantMenu.Enabled = false;
                 }
@@ -234,6 +234,7 @@ namespace Brarovo.UI.AlcoholTurnover
             alcoholDataLoader.Load();
             var requisites = LoadOrganizationRequisites(alcoholDataLoader.ExStyle);
             btnRequisitesEdit.Enabled = !alcoholDataLoader.ExStyle;
+            isExStyle = alcoholDataLoader.ExStyle;
 
             SetDeclarationControl(requisites, saveModel.Settings, false);
             PrepareTabPage(newDeclarationDialog);
@@ -271,7 +272,7 @@ namespace Brarovo.UI.AlcoholTurnover
                 using (var dialog = new LongTaskDialog())
                 {
                     dialog.Caption = Resources.AlcoholDeclarationEditorLoadInitBalanceCaption;
-                    dialog.MessageText = dialog.Caption = Resources.AlcoholDeclarationEditorLoadInitBalanceMessage;
+                    dialog.MessageText = Resources.AlcoholDeclarationEditorLoadInitBalanceMessage;
                     dialog.SupportsCancellation = false;
 
                     dialog.DoWork += DoLoadInitBalance;
@@ -309,7 +310,7 @@ namespace Brarovo.UI.AlcoholTurnover
             string errorMessage;
 
             var departments = alcoholDeclarationController.AlcoholDeclarationControlList.Select(control => control.Department);
-            var requisites = requisitesEditorDialog.GetRequisites();
+            var requisites = requisitesEditorDialog?.GetRequisites() ?? new AlcDecOrganizationRequisites(alcoholDeclarationController.Settings.JurPerson);
             var initBalanceLoader = new AlcoDeclarationInitBalanceLoader();
             var result = initBalanceLoader.TryLoadInitBalance(requisites, departments.ToList(), fileName, out errorMessage);
             if (result != null && errorMessage.IsNullOrWhiteSpace())
@@ -354,6 +355,7 @@ namespace Brarovo.UI.AlcoholTurnover
         {
             if (!exStyle)
             {
+                requisitesEditorDialog?.Dispose();
                 requisitesEditorDialog = new RequisitesEditor(newDeclarationDialog.JurPerson.Id);
                 requisitesEditorDialog.ApplyJurPerson(newDeclarationDialog.JurPerson);
                 return requisitesEditorDialog.GetRequisites();
@@ -436,16 +438,16 @@ namespace Brarovo.UI.AlcoholTurnover
             var loader = new AlcoholDataLoader();
             loader.Load();
 
-            newDeclarationDialog = new NewDeclarationDialog(AlcoholDeclarationTypesProvider.Instance, loader.JurPersons);
-            if (((DevExpress.XtraEditors.XtraForm) newDeclarationDialog).ShowDialog() == DialogResult.OK)
+            var dialog = new NewDeclarationDialog(AlcoholDeclarationTypesProvider.Instance, loader.JurPersons);
+            if (dialog.ShowDialog() == DialogResult.OK)
             {
+                newDeclarationDialog = dialog;
+                isExStyle = loader.ExStyle;
                 var requisites = LoadOrganizationRequisites(loader.ExStyle);
                 btnRequisitesEdit.Enabled = !loader.ExStyle;
                 SetDeclarationControl(requisites, newDeclarationDialog);
                 PrepareTabPage(newDeclarationDialog);
             }
-
-            isExStyle = loader.ExStyle;
         }
 
         private void barButtonItemLoadInitBalance_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

@@ -24,12 +24,12 @@ namespace Brarovo.UI.AlcoholTurnover
         }
 
         /// <summary>
-        /// Only Declaration2020 changes anything: it hides the activity type band and renumbers the
+        /// Only the 2020 forms (Strong_v37, Beer_v38) change anything: it hides the activity type band and renumbers the
         /// following captions from 9 to 12. Any other version keeps the design-time layout, and a
         /// later call does not undo an earlier 2020 change.
         /// </summary>
         public void SetVersion(AlcoholDeclarationVersion version) {
-            if (version == AlcoholDeclarationVersion.Declaration2020)
+            if (version == AlcoholDeclarationVersion.Strong_v37 || version == AlcoholDeclarationVersion.Beer_v38)
             {
                  gridBandReturnsActivityType.Visible = false;
                  colReturnsReturnDate.Caption = "9";

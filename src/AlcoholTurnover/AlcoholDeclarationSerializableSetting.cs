@@ -40,6 +40,7 @@ namespace Brarovo.UI.AlcoholTurnover
             }
 
             Year = settings.Year;
+            IsWriteOffToSales = settings.IsWriteOffToSales;
 
             if (settings.JurPerson != null)
             {

@@ -12,14 +12,14 @@ namespace Brarovo.UI.AlcoholTurnover
 	using DevExpress.XtraPrinting;
 	using DevExpress.XtraPrintingLinks;
 
-	using Framework.Common;
+	using global::Brarovo.Framework.Common;
 
 	using Plugin.AlcoholDeclaration;
 	using Plugin.AlcoholDeclaration.Properties;
 
 	using FrameworkResources = global::Brarovo.Framework.Properties.Resources;
 
-	using global::Common;
+	using AlcoholJournalDataModel = global::Brarovo.Plugin.AlcoholDeclaration.AlcoholJournalDataModel;
 	using Common.Helpers;
 
 	using UI.Common;

@@ -21,7 +21,7 @@ namespace Brarovo.UI.AlcoholTurnover
             var turnoverItem = item.Clone();
             switch (version)
             {
-                case AlcoholDeclarationVersion.Beer_v10:
+                case AlcoholDeclarationVersion.Beer_v38:
                     turnoverItem.InternalIncomeAmount += amount;
                     break;
                 case AlcoholDeclarationVersion.Beer_v12:
@@ -38,7 +38,7 @@ namespace Brarovo.UI.AlcoholTurnover
             var turnoverItem = item.Clone();
             switch (version)
             {
-                case AlcoholDeclarationVersion.Beer_v10:
+                case AlcoholDeclarationVersion.Beer_v38:
                     turnoverItem.InternalOutcomeAmount += amount;
                     break;
                 case AlcoholDeclarationVersion.Beer_v12:

@@ -25,7 +25,7 @@ namespace Brarovo.UI.AlcoholTurnover
         {
             InitializeComponent();
 
-            if(version != AlcoholDeclarationVersion.Beer_v12 && version != AlcoholDeclarationVersion.Beer_v10)
+            if(version != AlcoholDeclarationVersion.Beer_v12 && version != AlcoholDeclarationVersion.Beer_v38)
                 throw new Exception("Версия " + version + " не является версией пивной декларации.");
 
             this.version = version;
@@ -111,7 +111,7 @@ namespace Brarovo.UI.AlcoholTurnover
 
         private void FixColumnsForVersion()
         {
-            if (version == AlcoholDeclarationVersion.Beer_v10)
+            if (version == AlcoholDeclarationVersion.Beer_v38)
             {
                 colIncomeTotal.Caption = "14";
                 colSoldAmount.Caption = "15";

@@ -181,9 +181,19 @@ namespace DevExpress.XtraEditors.Repository
         /// <summary>In the grid: a drop-down list of Items.</summary>
         public override DataGridViewColumn CreateGridColumn()
         {
-            var column = new DataGridViewComboBoxColumn { DisplayStyle = DataGridViewComboBoxDisplayStyle.ComboBox, FlatStyle = FlatStyle.Flat };
+            var column = new DataGridViewComboBoxColumn { CellTemplate = new ComboBoxCell(), DisplayStyle = DataGridViewComboBoxDisplayStyle.ComboBox, FlatStyle = FlatStyle.Flat };
             foreach (var item in Items) column.Items.Add(item);
             return column;
+        }
+
+        /// <summary>Takes the chosen text back to the item it shows.</summary>
+        private class ComboBoxCell : DataGridViewComboBoxCell
+        {
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+            {
+                foreach (var item in Items) if (Equals(Convert.ToString(item), formattedValue) || Equals(item, formattedValue)) return item;
+                return null;
+            }
         }
     }
 
@@ -196,7 +206,7 @@ namespace DevExpress.XtraEditors.Repository
             DisplayFormat.FormatString = EditFormat.FormatString = "d";
         }
 
-        public RepositoryItemTextEdit CalendarTimeProperties { get; } = new RepositoryItemButtonEdit();
+        public RepositoryItemButtonEdit CalendarTimeProperties { get; } = new RepositoryItemButtonEdit();
         public DateTime MinValue { get; set; }
         public DateTime MaxValue { get; set; }
         public DateTime NullDate { get; set; }

@@ -147,7 +147,7 @@ namespace Brarovo.UI.AlcoholTurnover.Reports
 
 			switch (version)
 			{
-				case AlcoholDeclarationVersion.V8:
+				case AlcoholDeclarationVersion.Beer_v38:
 					return new BeerAlcoholDeclaration8TemplateContainer(
 						templateHeader,
 						turnoverRecords, turnoverRecordsWithDepInfo,

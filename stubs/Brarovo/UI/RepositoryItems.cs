@@ -97,6 +97,14 @@ namespace Brarovo.UI.Common
 
             public override Type EditType => typeof(CompletionEditingControl);
 
+            // Mono's grid parses here without raising CellParsing.
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle,
+                System.ComponentModel.TypeConverter formattedValueTypeConverter, System.ComponentModel.TypeConverter valueTypeConverter)
+            {
+                return item == null ? base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter)
+                    : item.ParseEditValue(formattedValue, ValueType);
+            }
+
             public override object Clone()
             {
                 var clone = (CompletionCell)base.Clone();
