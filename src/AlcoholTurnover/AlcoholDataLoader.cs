@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Brarovo.Common;
 using Brarovo.Data;
 using Brarovo.Framework.Data;
 
@@ -25,7 +26,7 @@ namespace Brarovo.UI.AlcoholTurnover
         public void Load()
         {
             JurPersons = EntityManager.INSTANCE.GetAll<JurPersonEntity>().Select(jurPerson => new JurPersonEx(jurPerson)).ToList();
-            ExStyle = false;
+            ExStyle = CompanySetup.IsAlcoholDeclarationExStyle;
         }
     }
 }

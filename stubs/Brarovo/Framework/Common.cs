@@ -23,6 +23,9 @@ namespace Brarovo.Common
     public static class CompanySetup
     {
         public static bool IsRMS => false;
+
+        /// <summary>Requisites of the alcohol declaration come from the legal entity's data (set by the host's setup).</summary>
+        public static bool IsAlcoholDeclarationExStyle { get; set; }
     }
 
     public static class DecimalExtensions
