@@ -118,6 +118,12 @@ namespace Brarovo.Plugin.AlcoholDeclaration.Tests
             };
         }
 
+        /// <summary>A private field of a window, as a user sees it on screen.</summary>
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
         public static IEnumerable<Control> Controls(Control parent)
         {
             foreach (Control control in parent.Controls)

@@ -1,14 +1,10 @@
 // Stand-in for the host application's UI: its message boxes.
-using System;
 using System.Windows.Forms;
 
 namespace Brarovo.UI.Common.Helpers
 {
     public static class GuiUtil
     {
-        /// <summary>When set (tests), answers each message box with the text it is given instead of showing it.</summary>
-        public static Func<string, DialogResult> AutoAnswer;
-
         public static void ShowInfoMessage(IWin32Window owner, string text)
         {
             ShowMessageBox(owner, text, "Информация", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -32,10 +28,6 @@ namespace Brarovo.UI.Common.Helpers
         public static DialogResult ShowMessageBox(IWin32Window owner, string text, string caption,
             MessageBoxButtons buttons, MessageBoxIcon icon)
         {
-            if (AutoAnswer != null)
-            {
-                return AutoAnswer(text);
-            }
             return MessageBox.Show(owner, text, caption, buttons, icon);
         }
     }

@@ -82,7 +82,7 @@ namespace Brarovo.UI.Common
             throw new FormatException(found.Count == 0 ? "Не найдено: " + text : "Найдено несколько: " + text);
         }
 
-        private class CompletionCell : DataGridViewTextBoxCell
+        private class CompletionCell : DevExpress.XtraGrid.GridTextCell
         {
             private RepositoryItemBrarovoCompletion item;
 
@@ -96,14 +96,6 @@ namespace Brarovo.UI.Common
             }
 
             public override Type EditType => typeof(CompletionEditingControl);
-
-            // Mono's grid parses here without raising CellParsing.
-            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle,
-                System.ComponentModel.TypeConverter formattedValueTypeConverter, System.ComponentModel.TypeConverter valueTypeConverter)
-            {
-                return item == null ? base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter)
-                    : item.ParseEditValue(formattedValue, ValueType);
-            }
 
             public override object Clone()
             {
