@@ -32,7 +32,7 @@ namespace Brarovo.UI.AlcoholTurnover {
                 var org = organizations.SingleOrDefault(o => o.ClientRegId == fsRarId);
                 if(org == null) {
                     GuiUtil.ShowErrorMessage(Brarovo.Framework.Common.MainFormInstance.MainForm, string.Format(Resources.AlcoholJournalOrganizationNotFoundErrorMessage, fsRarId));
-                    continue;
+                    return;
                 }
                 AlcoholJournalReportlList.Add(new AlcoholJournalReport(org.OrgInfoV2, settings.FirstItemNumber));
             }
