@@ -67,7 +67,7 @@ namespace Brarovo.Plugin.AlcoholDeclaration.Tests
 
             var producer = Row(models, Tverskaya, Cognac, Producer2);
             Assert.Equal(2.25m, producer.InitialBalance);
-            Assert.Equal(0.41m, producer.SoldAmount);
+            Assert.Equal(0.4m, producer.SoldAmount);
             Assert.Equal(1.85m, producer.FinalBalance);
 
             Assert.DoesNotContain(models[Tverskaya].TurnoverRecords, r => r.Producer == null);
@@ -189,7 +189,7 @@ namespace Brarovo.Plugin.AlcoholDeclaration.Tests
                 Assert.Equal(1.27m, tverskaya[Class(Cognac)][User(Importer3)]);
                 Assert.Equal(1.85m, tverskaya[Class(Cognac)][User(Producer2)]);
                 // Арбат: 12 pcs at the start, -6 sold, +24 bought = 30 pcs.
-                Assert.Equal(1.6m, balances.Single(b => b.Key.Id == Arbat).Value[Class(Vodka)][User(Producer1)]);
+                Assert.Equal(1.5m, balances.Single(b => b.Key.Id == Arbat).Value[Class(Vodka)][User(Producer1)]);
 
                 var other = new AlcDecOrganizationRequisites(Load("5036123456"));
                 Assert.Null(TryLoadInitBalance(other, departments, declaration, out error));
