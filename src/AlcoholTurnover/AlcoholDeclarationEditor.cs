@@ -272,7 +272,7 @@ namespace Brarovo.UI.AlcoholTurnover
                 using (var dialog = new LongTaskDialog())
                 {
                     dialog.Caption = Resources.AlcoholDeclarationEditorLoadInitBalanceCaption;
-                    dialog.MessageText = Resources.AlcoholDeclarationEditorLoadInitBalanceMessage;
+                    dialog.MessageText = dialog.Caption = Resources.AlcoholDeclarationEditorLoadInitBalanceMessage;
                     dialog.SupportsCancellation = false;
 
                     dialog.DoWork += DoLoadInitBalance;
@@ -355,7 +355,6 @@ namespace Brarovo.UI.AlcoholTurnover
         {
             if (!exStyle)
             {
-                requisitesEditorDialog?.Dispose();
                 requisitesEditorDialog = new RequisitesEditor(newDeclarationDialog.JurPerson.Id);
                 requisitesEditorDialog.ApplyJurPerson(newDeclarationDialog.JurPerson);
                 return requisitesEditorDialog.GetRequisites();
