@@ -9,6 +9,8 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
 
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Brarovo.Plugin.AlcoholDeclaration.Tests
 {
     /// <summary>
