@@ -15,6 +15,7 @@ namespace Brarovo.Plugin.AlcoholDeclaration.Tests
     {
         private static readonly Control Marshal;
         private static readonly Queue<Func<Form, bool>> Answers = new Queue<Func<Form, bool>>();
+        private static bool stuck;
 
         /// <summary>Texts of the message boxes shown, in order.</summary>
         public static readonly List<string> Messages = new List<string>();
@@ -42,8 +43,15 @@ namespace Brarovo.Plugin.AlcoholDeclaration.Tests
         /// <summary>Runs the action on the UI thread; each answer takes the next modal window that it accepts.</summary>
         public static void Run(Action action, params Func<Form, bool>[] answers)
         {
+            if (!Marshal.InvokeRequired)
+            {
+                action();
+                return;
+            }
             Exception error = null;
-            Marshal.Invoke((MethodInvoker)(() =>
+            if (stuck)
+                throw new InvalidOperationException("the UI thread is held by an earlier window that was not answered");
+            var done = Marshal.BeginInvoke((MethodInvoker)(() =>
             {
                 foreach (var answer in answers)
                     Answers.Enqueue(answer);
@@ -54,6 +62,11 @@ namespace Brarovo.Plugin.AlcoholDeclaration.Tests
                 if (error == null && left > 0)
                     error = new InvalidOperationException(left + " expected window(s) did not open");
             }));
+            if (!done.AsyncWaitHandle.WaitOne(TimeSpan.FromMinutes(2)))
+            {
+                stuck = true;
+                throw new TimeoutException("a window stayed open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Where(f => f.Modal).Select(f => f.Text)));
+            }
             if (error != null)
                 throw new Exception("UI action failed", error);
         }

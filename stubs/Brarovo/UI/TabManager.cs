@@ -87,6 +87,9 @@ namespace Brarovo.Framework.UI.Common
         {
             var control = tabs[tab].Control;
             tabs.Remove(tab);
+            // Mono fails to remove the last page while the window's active control is in it: the focus goes to the strip first.
+            var form = TabControl.FindForm();
+            if (form != null && tab.Contains(form.ActiveControl)) form.ActiveControl = TabControl;
             TabControl.TabPages.Remove(tab);
             control.Dispose();
             tab.Dispose();
