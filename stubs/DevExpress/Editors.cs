@@ -14,7 +14,7 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors.Mask
 {
-    public enum MaskType { None, DateTime, DateTimeAdvancingCaret, Numeric, RegEx, Regular, Simple, Custom }
+    public enum MaskType { None, DateTime, Numeric, RegEx }
 
     public class MaskProperties
     {
@@ -27,35 +27,16 @@ namespace DevExpress.XtraEditors.Mask
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum ButtonPredefines { Glyph, Ellipsis, Combo, Delete, Close, Right, Left, Up, Down, OK, Plus, Minus, Redo, Undo, SpinUp, SpinDown, SpinRight, SpinLeft, DropDown, Search, Clear, Separator }
+    public enum ButtonPredefines { Combo, Plus }
     public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
 
     public class EditorButton
     {
-        public EditorButton() : this(ButtonPredefines.Ellipsis) { }
-        public EditorButton(ButtonPredefines kind) { Kind = kind; }
+        public EditorButton() { }
+        public EditorButton(ButtonPredefines kind) { }
         public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft,
             ImageLocation imageLocation, Image image, KeyShortcut shortcut, AppearanceObject appearance, string toolTip,
-            object tag, SuperToolTip superTip, bool enableImageTransparency) : this(kind)
-        {
-            Caption = caption; Width = width; Enabled = enabled; Visible = visible; IsLeft = isLeft;
-            ImageLocation = imageLocation; Image = image; Shortcut = shortcut; ToolTip = toolTip; Tag = tag; SuperTip = superTip;
-            if (appearance != null) Appearance = appearance;
-        }
-
-        public ButtonPredefines Kind { get; set; }
-        public string Caption { get; set; } = "";
-        public int Width { get; set; } = -1;
-        public bool Enabled { get; set; } = true;
-        public bool Visible { get; set; } = true;
-        public bool IsLeft { get; set; }
-        public ImageLocation ImageLocation { get; set; }
-        public Image Image { get; set; }
-        public KeyShortcut Shortcut { get; set; }
-        public AppearanceObject Appearance { get; set; } = new AppearanceObject();
-        public string ToolTip { get; set; }
-        public object Tag { get; set; }
-        public SuperToolTip SuperTip { get; set; }
+            object tag, SuperToolTip superTip, bool enableImageTransparency) { }
     }
 
     public class EditorButtonCollection : Collection<EditorButton>
@@ -75,27 +56,21 @@ namespace DevExpress.XtraEditors.Controls
         }
 
         protected override void InsertItem(int index, object item) { base.InsertItem(index, item); OnChanged(); }
-        protected override void RemoveItem(int index) { base.RemoveItem(index); OnChanged(); }
-        protected override void SetItem(int index, object item) { base.SetItem(index, item); OnChanged(); }
         protected override void ClearItems() { base.ClearItems(); OnChanged(); }
         private void OnChanged() { CollectionChanged?.Invoke(this, EventArgs.Empty); }
     }
 
     public class RadioGroupItem
     {
-        public RadioGroupItem() { }
         public RadioGroupItem(object value, string description) { Value = value; Description = description; }
         public object Value { get; set; }
         public string Description { get; set; }
-        public bool Enabled { get; set; } = true;
     }
 
     public class RadioGroupItemCollection : Collection<RadioGroupItem>
     {
         public event EventHandler CollectionChanged;
         public void AddRange(RadioGroupItem[] items) { foreach (var i in items) Items.Add(i); CollectionChanged?.Invoke(this, EventArgs.Empty); }
-        protected override void InsertItem(int index, RadioGroupItem item) { base.InsertItem(index, item); CollectionChanged?.Invoke(this, EventArgs.Empty); }
-        protected override void ClearItems() { base.ClearItems(); CollectionChanged?.Invoke(this, EventArgs.Empty); }
     }
 }
 
@@ -112,11 +87,6 @@ namespace DevExpress.XtraEditors.Repository
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public FormatInfo EditFormat { get; } = new FormatInfo();
         public bool ReadOnly { get; set; }
-        public bool AutoHeight { get; set; } = true;
-        public object Tag { get; set; }
-
-        /// <summary>The editor that owns these settings, if any.</summary>
-        public Control OwnerEdit { get; internal set; }
 
         /// <summary>Raised when a change needs the editors (and grid columns) built from these settings to be rebuilt.</summary>
         public event EventHandler PropertiesChanged;
@@ -156,7 +126,6 @@ namespace DevExpress.XtraEditors.Repository
         public MaskProperties Mask { get; } = new MaskProperties();
         public int MaxLength { get; set; }
         public DefaultBoolean AllowNullInput { get; set; } = DefaultBoolean.Default;
-        public CharacterCasing CharacterCasing { get; set; }
     }
 
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
@@ -207,9 +176,6 @@ namespace DevExpress.XtraEditors.Repository
         }
 
         public RepositoryItemButtonEdit CalendarTimeProperties { get; } = new RepositoryItemButtonEdit();
-        public DateTime MinValue { get; set; }
-        public DateTime MaxValue { get; set; }
-        public DateTime NullDate { get; set; }
     }
 
     public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
@@ -217,13 +183,11 @@ namespace DevExpress.XtraEditors.Repository
         public bool IsFloatValue { get; set; } = true;
         public decimal MinValue { get; set; }
         public decimal MaxValue { get; set; }
-        public decimal Increment { get; set; } = 1;
     }
 
     public class RepositoryItemCheckEdit : RepositoryItem
     {
         public string Caption { get; set; } = "";
-        public override DataGridViewColumn CreateGridColumn() { return new DataGridViewCheckBoxColumn(); }
     }
 
     public class RepositoryItemRadioGroup : RepositoryItem
@@ -235,8 +199,8 @@ namespace DevExpress.XtraEditors.Repository
 
 namespace DevExpress.XtraEditors
 {
-    public enum ImageLocation { Default, TopCenter, TopLeft, TopRight, MiddleCenter, MiddleLeft, MiddleRight, BottomCenter, BottomLeft, BottomRight }
-    public enum DropDownArrowStyle { Default, SplitButton, Show, Hide }
+    public enum ImageLocation { Default, MiddleCenter, MiddleLeft }
+    public enum DropDownArrowStyle { Default, Show }
 
     public class XtraForm : Form { }
 
@@ -278,14 +242,11 @@ namespace DevExpress.XtraEditors
         protected TextEdit(RepositoryItemTextEdit properties)
         {
             PropertiesCore = properties;
-            properties.OwnerEdit = this;
             properties.PropertiesChanged += (s, e) => ApplyProperties();
         }
 
         internal RepositoryItemTextEdit PropertiesCore { get; }
         public RepositoryItemTextEdit Properties => PropertiesCore;
-
-        public event EventHandler EditValueChanged;
 
         public virtual object EditValue
         {
@@ -296,7 +257,6 @@ namespace DevExpress.XtraEditors
                 settingText = true;
                 try { Text = PropertiesCore.DisplayFormat.IsEmpty ? Convert.ToString(value) : PropertiesCore.DisplayFormat.GetDisplayText(value); }
                 finally { settingText = false; }
-                EditValueChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 
@@ -307,7 +267,6 @@ namespace DevExpress.XtraEditors
             editValue = Text;
             if (PropertiesCore.Mask.MaskType == MaskType.Numeric && decimal.TryParse(Text, NumberStyles.Number, CultureInfo.CurrentCulture, out var number))
                 editValue = number;
-            EditValueChanged?.Invoke(this, EventArgs.Empty);
         }
 
         protected override void OnCreateControl()
@@ -328,7 +287,6 @@ namespace DevExpress.XtraEditors
     {
         public ComboBoxEdit()
         {
-            Properties.OwnerEdit = this;
             FormattingEnabled = true;
             Properties.Items.CollectionChanged += (s, e) => SyncItems();
             Properties.PropertiesChanged += (s, e) => DropDownStyle =
@@ -373,15 +331,11 @@ namespace DevExpress.XtraEditors
     {
         public CheckEdit()
         {
-            Properties.OwnerEdit = this;
             Properties.PropertiesChanged += (s, e) => Text = Properties.Caption;
             AutoSize = true;
         }
 
         public RepositoryItemCheckEdit Properties { get; } = new RepositoryItemCheckEdit();
-        public event EventHandler EditValueChanged;
-        public object EditValue { get => Checked; set => Checked = value is bool b && b; }
-        protected override void OnCheckedChanged(EventArgs e) { base.OnCheckedChanged(e); EditValueChanged?.Invoke(this, EventArgs.Empty); }
         protected override void OnCreateControl() { base.OnCreateControl(); if (!string.IsNullOrEmpty(Properties.Caption)) Text = Properties.Caption; }
     }
 
@@ -390,12 +344,10 @@ namespace DevExpress.XtraEditors
     {
         public SpinEdit()
         {
-            Properties.OwnerEdit = this;
             Properties.PropertiesChanged += (s, e) => ApplyProperties();
         }
 
         public RepositoryItemSpinEdit Properties { get; } = new RepositoryItemSpinEdit();
-        public event EventHandler EditValueChanged;
 
         public object EditValue
         {
@@ -410,7 +362,6 @@ namespace DevExpress.XtraEditors
         }
 
         protected override void OnCreateControl() { base.OnCreateControl(); ApplyProperties(); }
-        protected override void OnValueChanged(EventArgs e) { base.OnValueChanged(e); EditValueChanged?.Invoke(this, EventArgs.Empty); }
     }
 
     /// <summary>A row of radio buttons, one per Properties.Items; EditValue is the chosen item's Value.</summary>
@@ -420,7 +371,6 @@ namespace DevExpress.XtraEditors
 
         public RadioGroup()
         {
-            Properties.OwnerEdit = this;
             Properties.Items.CollectionChanged += (s, e) => BuildButtons();
         }
 
@@ -439,12 +389,6 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        public int SelectedIndex
-        {
-            get { for (var i = 0; i < Properties.Items.Count; i++) if (Equals(Properties.Items[i].Value, editValue)) return i; return -1; }
-            set => EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value].Value : null;
-        }
-
         private void BuildButtons()
         {
             Controls.Clear();
@@ -457,16 +401,5 @@ namespace DevExpress.XtraEditors
                 x += button.PreferredSize.Width + 12;
             }
         }
-    }
-
-    /// <summary>A date picker; EditValue is its DateTime.</summary>
-    public class DateEdit : DateTimePicker
-    {
-        public DateEdit() { Properties.OwnerEdit = this; Format = DateTimePickerFormat.Short; }
-        public RepositoryItemDateEdit Properties { get; } = new RepositoryItemDateEdit();
-        public event EventHandler EditValueChanged;
-        public DateTime DateTime { get => Value; set => Value = value; }
-        public object EditValue { get => Value; set { if (value is DateTime d) Value = d; } }
-        protected override void OnValueChanged(EventArgs e) { base.OnValueChanged(e); EditValueChanged?.Invoke(this, EventArgs.Empty); }
     }
 }

@@ -7,31 +7,12 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraTab
 {
-    public class TabPageChangedEventArgs : EventArgs
-    {
-        public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page) { PrevPage = prevPage; Page = page; }
-        public XtraTabPage PrevPage { get; }
-        public XtraTabPage Page { get; }
-    }
-    public delegate void TabPageChangedEventHandler(object sender, TabPageChangedEventArgs e);
-
     public class XtraTabControl : TabControl, ISupportInitialize
     {
-        private XtraTabPage previous;
-
         public XtraTabPage SelectedTabPage { get => SelectedTab as XtraTabPage; set => SelectedTab = value; }
-        public event TabPageChangedEventHandler SelectedPageChanged;
 
         public void BeginInit() { }
         public void EndInit() { }
-
-        protected override void OnSelectedIndexChanged(EventArgs e)
-        {
-            base.OnSelectedIndexChanged(e);
-            var page = SelectedTabPage;
-            SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(previous, page));
-            previous = page;
-        }
     }
 
     /// <summary>A tab page; PageVisible = false takes it out of its tab control, true puts it back at the end.</summary>
@@ -62,9 +43,6 @@ namespace DevExpress.XtraBars
 {
     public class ItemClickEventArgs : EventArgs
     {
-        public ItemClickEventArgs(BarItem item, object link) { Item = item; Link = link; }
-        public BarItem Item { get; }
-        public object Link { get; }
     }
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
@@ -73,13 +51,10 @@ namespace DevExpress.XtraBars
         public string Name { get; set; }
         public int Id { get; set; }
         public string Caption { get; set; } = "";
-        public Image Glyph { get; set; }
         public bool Enabled { get; set; } = true;
-        public object Tag { get; set; }
-        public BarManager Manager { get; set; }
         public event ItemClickEventHandler ItemClick;
 
-        public void PerformClick() { if (Enabled) ItemClick?.Invoke(this, new ItemClickEventArgs(this, null)); }
+        public void PerformClick() { if (Enabled) ItemClick?.Invoke(this, new ItemClickEventArgs()); }
     }
 
     public class BarButtonItem : BarItem { }
@@ -99,24 +74,19 @@ namespace DevExpress.XtraBars
 
     public class BarManager : Component, ISupportInitialize
     {
-        public BarManager() { }
-        public BarManager(IContainer container) { container?.Add(this); }
-
         public BarDockControls DockControls { get; } = new BarDockControls();
         public BarItems Items { get; } = new BarItems();
         public Control Form { get; set; }
         public int MaxItemId { get; set; }
 
         public void BeginInit() { }
-        public void EndInit() { foreach (var item in Items) item.Manager = this; }
+        public void EndInit() { }
     }
 
     public class LinkPersistInfo
     {
         public LinkPersistInfo(BarItem item) { Item = item; }
-        public LinkPersistInfo(BarItem item, bool beginGroup) { Item = item; BeginGroup = beginGroup; }
         public BarItem Item { get; }
-        public bool BeginGroup { get; set; }
     }
 
     public class LinksInfo : Collection<LinkPersistInfo>
@@ -127,10 +97,6 @@ namespace DevExpress.XtraBars
     /// <summary>A drop-down menu of bar items, shown as a ContextMenuStrip; a click runs the item's ItemClick.</summary>
     public class PopupMenu : Component, ISupportInitialize
     {
-        public PopupMenu() { }
-        public PopupMenu(IContainer container) { container?.Add(this); }
-        public PopupMenu(BarManager manager) { Manager = manager; }
-
         public string Name { get; set; }
         public BarManager Manager { get; set; }
         public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
@@ -144,8 +110,7 @@ namespace DevExpress.XtraBars
             foreach (var link in LinksPersistInfo)
             {
                 var item = link.Item;
-                if (link.BeginGroup && strip.Items.Count > 0) strip.Items.Add(new ToolStripSeparator());
-                strip.Items.Add(new ToolStripMenuItem(item.Caption, item.Glyph, (s, e) => item.PerformClick()) { Enabled = item.Enabled, Name = item.Name });
+                strip.Items.Add(new ToolStripMenuItem(item.Caption, null, (s, e) => item.PerformClick()) { Enabled = item.Enabled, Name = item.Name });
             }
             return strip;
         }
@@ -155,12 +120,6 @@ namespace DevExpress.XtraBars
             var strip = CreateStrip();
             strip.Closed += (s, e) => control.BeginInvoke(new Action(strip.Dispose));
             strip.Show(control, location);
-        }
-
-        public void ShowPopup(Point screenPoint)
-        {
-            var strip = CreateStrip();
-            strip.Show(screenPoint);
         }
     }
 }

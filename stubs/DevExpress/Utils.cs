@@ -1,13 +1,12 @@
 // Stand-in for the DevExpress library (DevExpress.Utils, DevExpress.Utils.Menu, DevExpress.Data): only what the plug-in calls.
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
 namespace DevExpress.Data
 {
-    public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
+    public enum UnboundColumnType { Bound, Decimal, DateTime, String }
 }
 
 namespace DevExpress.Utils
@@ -15,11 +14,11 @@ namespace DevExpress.Utils
     public enum DefaultBoolean { True, False, Default }
     public enum FormatType { None, Numeric, DateTime, Custom }
     public enum WordWrap { Default, Wrap, NoWrap }
-    public enum HorzAlignment { Default, Near, Center, Far }
-    public enum VertAlignment { Default, Top, Center, Bottom }
-    public enum EditorShowMode { Default, MouseDown, MouseUp, Click, MouseDownFocused }
-    public enum ToolTipIconType { None, Application, Asterisk, Error, Exclamation, Hand, Information, Question, Warning, WindowsLogo }
-    public enum ToolTipLocation { Default, BottomLeft, BottomCenter, BottomRight, TopLeft, TopCenter, TopRight, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom }
+    public enum HorzAlignment { Default, Center, Far }
+    public enum VertAlignment { Default, Center, Bottom }
+    public enum EditorShowMode { Default, MouseDown }
+    public enum ToolTipIconType { None, Information }
+    public enum ToolTipLocation { Default, RightTop }
 
     /// <summary>How a value is shown: FormatString applied through Format (an IFormatProvider) or the current culture.</summary>
     [TypeConverter(typeof(ExpandableObjectConverter))]
@@ -52,8 +51,6 @@ namespace DevExpress.Utils
     public class TextOptions
     {
         public WordWrap WordWrap { get; set; }
-        public HorzAlignment HAlignment { get; set; }
-        public VertAlignment VAlignment { get; set; }
     }
 
     /// <summary>Colours and font of a part of a control; a value counts when its Options.UseXxx is set (or it was set by code).</summary>
@@ -74,8 +71,7 @@ namespace DevExpress.Utils
 
     public class KeyShortcut
     {
-        public KeyShortcut(Keys key) { Key = key; }
-        public Keys Key { get; }
+        public KeyShortcut(Keys key) { }
     }
 
     public class SuperToolTip { }
@@ -84,11 +80,9 @@ namespace DevExpress.Utils
     public class ToolTipController : Component
     {
         private readonly ToolTip toolTip = new ToolTip();
-        private readonly Dictionary<Control, string> titles = new Dictionary<Control, string>();
         private Control hintControl;
 
         public ToolTipController() { }
-        public ToolTipController(IContainer container) { container?.Add(this); }
 
         public int AutoPopDelay { get => toolTip.AutoPopDelay; set => toolTip.AutoPopDelay = value; }
         public int ReshowDelay { get => toolTip.ReshowDelay; set => toolTip.ReshowDelay = value; }
@@ -98,14 +92,11 @@ namespace DevExpress.Utils
 
         public void SetToolTipIconType(Control control, ToolTipIconType type)
         {
-            toolTip.ToolTipIcon = type == ToolTipIconType.Information || type == ToolTipIconType.Asterisk ? ToolTipIcon.Info
-                : type == ToolTipIconType.Warning || type == ToolTipIconType.Exclamation ? ToolTipIcon.Warning
-                : type == ToolTipIconType.Error || type == ToolTipIconType.Hand ? ToolTipIcon.Error : ToolTipIcon.None;
+            toolTip.ToolTipIcon = type == ToolTipIconType.Information ? ToolTipIcon.Info : ToolTipIcon.None;
         }
 
         public void SetTitle(Control control, string title)
         {
-            titles[control] = title;
             toolTip.ToolTipTitle = title ?? "";
         }
 
@@ -141,8 +132,6 @@ namespace DevExpress.Utils.Menu
     /// <summary>A menu command: its caption and what a click runs.</summary>
     public class DXMenuItem
     {
-        public DXMenuItem() : this("") { }
-        public DXMenuItem(string caption) : this(caption, null) { }
         public DXMenuItem(string caption, EventHandler click)
         {
             Caption = caption;
@@ -150,11 +139,6 @@ namespace DevExpress.Utils.Menu
         }
 
         public string Caption { get; set; }
-        public bool Enabled { get; set; } = true;
-        public bool Visible { get; set; } = true;
-        public bool BeginGroup { get; set; }
-        public object Tag { get; set; }
-        public Image Image { get; set; }
         public event EventHandler Click;
 
         public void PerformClick() { Click?.Invoke(this, EventArgs.Empty); }
@@ -164,26 +148,20 @@ namespace DevExpress.Utils.Menu
 
     public class DXSubMenuItem : DXMenuItem
     {
-        public DXSubMenuItem() { }
-        public DXSubMenuItem(string caption) : base(caption) { }
+        public DXSubMenuItem() : base(null, null) { }
         public DXMenuItemCollection Items { get; } = new DXMenuItemCollection();
     }
 
     /// <summary>A context menu of DXMenuItems, shown as a ContextMenuStrip.</summary>
     public class DXPopupMenu : DXSubMenuItem
     {
-        public DXPopupMenu() { }
-        public DXPopupMenu(string caption) : base(caption) { }
-
         public ContextMenuStrip CreateStrip()
         {
             var strip = new ContextMenuStrip();
             foreach (var item in Items)
             {
-                if (!item.Visible) continue;
-                if (item.BeginGroup && strip.Items.Count > 0) strip.Items.Add(new ToolStripSeparator());
                 var menuItem = item;
-                var stripItem = new ToolStripMenuItem(item.Caption, item.Image, (s, e) => menuItem.PerformClick()) { Enabled = item.Enabled };
+                var stripItem = new ToolStripMenuItem(item.Caption, null, (s, e) => menuItem.PerformClick());
                 strip.Items.Add(stripItem);
             }
             return strip;

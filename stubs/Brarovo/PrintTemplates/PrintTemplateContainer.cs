@@ -13,12 +13,6 @@ namespace Brarovo.UI.PrintTemplates
             stiReport = new StiReport();
         }
 
-        /// <summary>The report of the template, with the data the template registered.</summary>
-        public StiReport Report
-        {
-            get { return stiReport; }
-        }
-
         /// <summary>Chooses the report engine the template was laid out for; the stand-in report has one engine.</summary>
         protected void SetupEngineVersionV2()
         {

@@ -8,10 +8,7 @@ namespace Brarovo.UI.PrintTemplates
     {
         public PrintTemplateInfoAttribute(string templateName)
         {
-            TemplateName = templateName;
         }
-
-        public string TemplateName { get; }
 
         public string ResourceKeyForTitle { get; set; }
     }

@@ -10,8 +10,6 @@ namespace Brarovo.UI.Common.Controls.BrarovoGrid
 {
     public enum ActionType
     {
-        Add,
-        Edit,
         DeleteRow
     }
 
@@ -33,10 +31,6 @@ namespace Brarovo.UI.Common.Controls.BrarovoGrid
     {
         public virtual IEnumerable<DXMenuItem> CreateItems(BrarovoGrid grid, int rowHandle, bool inRow)
         {
-            if (grid.ShowAddMenuItem)
-                yield return new DXMenuItem("Добавить", (s, e) => grid.RaiseContextAction(ActionType.Add, rowHandle));
-            if (grid.ShowEditMenuItem && inRow)
-                yield return new DXMenuItem("Изменить", (s, e) => grid.RaiseContextAction(ActionType.Edit, rowHandle));
             if (grid.ShowDeleteMenuItem && inRow)
                 yield return new DXMenuItem("Удалить", (s, e) => grid.RaiseContextAction(ActionType.DeleteRow, rowHandle));
         }

@@ -17,7 +17,6 @@ namespace Brarovo.UI.Common
         private DateTime dateFromMin = DateTimePicker.MinimumDateTime, dateFromMax = DateTimePicker.MaximumDateTime;
         private DateTime dateToMin = DateTimePicker.MinimumDateTime, dateToMax = DateTimePicker.MaximumDateTime;
         private bool syncing;
-        private bool showTime;
 
         public PeriodControl()
         {
@@ -43,16 +42,7 @@ namespace Brarovo.UI.Common
         public bool DateToEnabled { get { return pickerTo.Enabled; } set { pickerTo.Enabled = value; } }
         public bool PeriodLabelVisible { get { return label.Visible; } set { label.Visible = value; } }
 
-        public bool ShowTime
-        {
-            get { return showTime; }
-            set
-            {
-                showTime = value;
-                pickerFrom.Format = pickerTo.Format = value ? DateTimePickerFormat.Custom : DateTimePickerFormat.Short;
-                pickerFrom.CustomFormat = pickerTo.CustomFormat = "dd.MM.yyyy HH:mm";
-            }
-        }
+        public bool ShowTime { get; set; }
 
         public bool CurrentPeriodOnly { get; set; }
         public bool CustomPeriodsVisible { get; set; }
@@ -61,7 +51,7 @@ namespace Brarovo.UI.Common
 
         public DateInterval DateInterval
         {
-            get { return showTime ? new DateInterval(dateFrom, dateTo) : new DateInterval(dateFrom.Date, dateTo.Date); }
+            get { return new DateInterval(dateFrom.Date, dateTo.Date); }
         }
 
         private void OnUserChange()

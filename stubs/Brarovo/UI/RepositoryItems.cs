@@ -122,20 +122,9 @@ namespace Brarovo.UI.Common
         }
     }
 
-    /// <summary>Date editor settings: an empty date is refused unless AllowNull.</summary>
     public class RepositoryItemBrarovoDateEdit : RepositoryItemDateEdit
     {
         public bool AllowNull { get; set; }
         public bool ShowClearButton { get; set; }
-
-        public override object ParseEditValue(object editValue, Type valueType)
-        {
-            var value = base.ParseEditValue(editValue, valueType);
-            if (value == null && !AllowNull)
-            {
-                throw new FormatException("Укажите дату.");
-            }
-            return value;
-        }
     }
 }

@@ -13,7 +13,6 @@ namespace Stimulsoft.Report
     {
         public StiPreviewForm(StiReport report)
         {
-            Report = report;
             Name = "StiPreviewForm";
             Text = "Предварительный просмотр: " + (report.ReportAlias ?? report.ReportName);
             Size = new Size(900, 600);
@@ -43,8 +42,6 @@ namespace Stimulsoft.Report
                 });
             }
         }
-
-        public StiReport Report { get; }
 
         /// <summary>A page per registered data source, named as registered; each holds a DataGridView.</summary>
         public TabControl Tabs { get; }
