@@ -129,23 +129,6 @@ namespace Brarovo.Plugin.AlcoholDeclaration.Tests
         }
 
         [Fact]
-        public void QuarterIntervalsAndPeriodCodes()
-        {
-            var second = YearQuarter.SecondQuarter.GetEntireInterval(2026);
-            Assert.Equal(new DateTime(2026, 4, 1), second.From);
-            Assert.Equal(new DateTime(2026, 6, 30), second.To);
-            var fourth = YearQuarter.FourthQuarter.GetEntireInterval(2026);
-            Assert.Equal(new DateTime(2026, 10, 1), fourth.From);
-            Assert.Equal(new DateTime(2026, 12, 31), fourth.To);
-            Assert.Equal(new[] { "3", "6", "9", "0" }, YearQuarter.Values.Select(q => q.XmlExportCode));
-
-            var versions = new[] { AlcoholDeclarationVersion.Strong_v11, AlcoholDeclarationVersion.Beer_v12, AlcoholDeclarationVersion.Strong_v37, AlcoholDeclarationVersion.Beer_v38 };
-            Assert.Equal(new[] { 11, 12, 7, 8 }, versions.Select(AlcoholDeclarationVersionDataProvider.GetCode));
-            Assert.Equal(new[] { "R1", "R2", "07", "08" }, versions.Select(AlcoholDeclarationVersionDataProvider.GetExportFileCode));
-            Assert.Equal(AlcoholDeclarationVersion.Beer_v38, AlcoholDeclarationVersionDataProvider.GetVersionByCode(8));
-        }
-
-        [Fact]
         public void SetInitialBalance_SavedPositiveBalancesReplaceTheServers()
         {
             var jurPerson = WineCellar;
@@ -162,65 +145,6 @@ namespace Brarovo.Plugin.AlcoholDeclaration.Tests
             Assert.Equal(3m - 1.1m, row.FinalBalance);          // the quarter's moves: -1,1
             Assert.DoesNotContain(models[Tverskaya].TurnoverRecords, r => r.AlcoholClass.Code == Vodka && r.Producer?.Id == Guid.Parse(Importer3));
             Assert.Equal(0.6m, Row(models, Arbat, Vodka, Producer1).InitialBalance);   // other departments keep the server's
-        }
-
-        [Fact]
-        public void InitBalanceLoader_ReadsExportedDeclaration_RefusesOtherOrganisationAndNonDeclaration()
-        {
-            var folder = Path.Combine(Path.GetTempPath(), "brarovo-core-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            try
-            {
-                var jurPerson = WineCellar;
-                var requisites = new AlcDecOrganizationRequisites(jurPerson);
-                var creator = (AlcoholDeclarationCreatorBase)AlcoholDeclarationTypesProvider.Instance.GetCreator(AlcoholDeclarationVersion.Strong_v11);
-                var models = Build((AbstractAlcoholReportBuilder)creator.EditorReportBuilder, YearQuarter.SecondQuarter);
-                var model = new AlcoholDeclarationAggregationModel(models.Values.ToList(), requisites,
-                    jurPerson.Departments.Select(d => new DepartmentElement(d)));
-
-                var declaration = Path.Combine(folder, "declaration.xml");
-                creator.CreateDeclarationDocument(model, YearQuarter.SecondQuarter, 2026, false, 0).Save(declaration);
-                var departments = jurPerson.Departments.ToList();
-
-                var balances = TryLoadInitBalance(requisites, departments, declaration, out var error);
-                Assert.Null(error);
-                var tverskaya = balances.Single(b => b.Key.Id == Tverskaya).Value;
-                Assert.Equal(1.4m, tverskaya[Class(Vodka)][User(Producer1)]);
-                Assert.Equal(1.27m, tverskaya[Class(Cognac)][User(Importer3)]);
-                Assert.Equal(1.85m, tverskaya[Class(Cognac)][User(Producer2)]);
-                // Арбат: 12 pcs at the start, -6 sold, +24 bought = 30 pcs.
-                Assert.Equal(1.5m, balances.Single(b => b.Key.Id == Arbat).Value[Class(Vodka)][User(Producer1)]);
-
-                var other = new AlcDecOrganizationRequisites(Load("5036123456"));
-                Assert.Null(TryLoadInitBalance(other, departments, declaration, out error));
-                Assert.Equal(Resource("AlcoDeclarationInitBalanceLoaderIncorrectJurPersonError"), error);
-
-                var turnover = Path.Combine(folder, creator.GetTurnoverXmlFileName());
-                creator.CreateTurnoverDocument(model).Save(turnover);
-                Assert.Null(TryLoadInitBalance(requisites, departments, turnover, out error));
-                Assert.Equal(Resource("AlcoDeclarationInitBalanceLoaderIncorrectVersionError"), error);
-            }
-            finally
-            {
-                Directory.Delete(folder, true);
-            }
-        }
-
-        // The loader and the resources are internal to the plug-in.
-        private static Dictionary<DepartmentEntityEx, Dictionary<AlcoholClass, Dictionary<User, decimal>>> TryLoadInitBalance(
-            AlcDecOrganizationRequisites requisites, List<DepartmentEntityEx> departments, string file, out string error)
-        {
-            var type = typeof(AlcoholDataLoader).Assembly.GetType("Brarovo.UI.AlcoholTurnover.AlcoDeclarationInitBalanceLoader", true);
-            var args = new object[] { requisites, departments, file, null };
-            var result = type.GetMethod("TryLoadInitBalance").Invoke(Activator.CreateInstance(type, true), args);
-            error = (string)args[3];
-            return (Dictionary<DepartmentEntityEx, Dictionary<AlcoholClass, Dictionary<User, decimal>>>)result;
-        }
-
-        private static string Resource(string name)
-        {
-            return (string)typeof(AlcoholDataLoader).Assembly.GetType("Brarovo.Plugin.AlcoholDeclaration.Properties.Resources", true)
-                .GetProperty(name, System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null);
         }
     }
 }

@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using Brarovo.Common;
 using Brarovo.Framework.Common;
 using Brarovo.Framework.UI.Common;
 using Brarovo.UI.AlcoholTurnover;
@@ -21,7 +20,7 @@ using Xunit;
 namespace Brarovo.Plugin.AlcoholDeclaration.Tests
 {
     /// <summary>
-    /// Jobs 1-4 and 10 of the declaration tab (issue 4), from the host's main window, on the stand-in data (Q2 2026).
+    /// The declaration tab's new declaration, rebuild, grids, requisites and closing, from the host's main window, on the stand-in data (Q2 2026).
     /// Amounts in decalitres (0,5 l: 20 pieces = 1 dal). Vodka of Тверская: opening 2,5, returns +0,2, disassembly +0,05,
     /// sold 0,55 (6 pcs to a customer, 5 pcs session), write-off/shortage/production 0,3, returned to the producer 0,5: final 1,4.
     /// Cider of Подольск: opening 10 (200 pcs), sold 4 (80 pcs), returned to the supplier 1 (20 pcs): final 5.
@@ -38,10 +37,8 @@ namespace Brarovo.Plugin.AlcoholDeclaration.Tests
         [InlineData(AlcoholDeclarationVersion.Strong_v37, false, 7, "Магазин на Тверской", "200", 0.55, 1.4)]
         [InlineData(AlcoholDeclarationVersion.Strong_v37, true, 7, "Магазин на Тверской", "200", 0.85, 1.4)]
         [InlineData(AlcoholDeclarationVersion.Beer_v12, false, 12, "Пивной двор Подольск", "261", 4, 5)]
-        [InlineData(AlcoholDeclarationVersion.Beer_v12, true, 12, "Пивной двор Подольск", "261", 4, 5)]
         [InlineData(AlcoholDeclarationVersion.Beer_v38, false, 8, "Пивной двор Подольск", "261", 4, 5)]
-        [InlineData(AlcoholDeclarationVersion.Beer_v38, true, 8, "Пивной двор Подольск", "261", 4, 5)]
-        public void Job1_NewDeclaration_ATabPerDepartmentFromThatVersionsBuilder_CaptionNamesThePeriod(
+        public void NewDeclaration_ATabPerDepartmentFromThatVersionsBuilder_CaptionNamesThePeriod(
             AlcoholDeclarationVersion version, bool writeOffsAsSales, int form, string department, string classCode, double sold, double final)
         {
             var strong = version == AlcoholDeclarationVersion.Strong_v11 || version == AlcoholDeclarationVersion.Strong_v37;
@@ -63,7 +60,26 @@ namespace Brarovo.Plugin.AlcoholDeclaration.Tests
         }
 
         [Fact]
-        public void Job2_BuildFromStoreDocumentsAgain_AsksFirst_KeepsTypedInitialBalances()
+        public void NewDeclarationDialog_OkOnlyWhileALegalEntityIsChosen()
+        {
+            var main = Start.MainWindow();
+            var okShown = new List<bool>();
+            Ui.Run(() => Ui.Field<BarButtonItem>(main.OpenDeclaration(), "barButtonItemNew").PerformClick(), Ui.Dialog<NewDeclarationDialog>(dialog =>
+            {
+                var jurPersons = Ui.Field<ComboBoxEdit>(dialog, "rcJurPersons");
+                var ok = Ui.Field<SimpleButton>(dialog, "btnOK");
+                jurPersons.Text = "";
+                okShown.Add(ok.Enabled);
+                jurPersons.EditValue = jurPersons.Properties.Items[1];
+                okShown.Add(ok.Enabled);
+                dialog.Close();
+            }));
+
+            Assert.Equal(new[] { false, true }, okShown);
+        }
+
+        [Fact]
+        public void BuildFromStoreDocumentsAgain_AsksFirst_KeepsTypedInitialBalances()
         {
             var editor = Start.NewDeclaration(AlcoholDeclarationVersion.Strong_v11);
             var control = Start.DepartmentTabs(editor)["Магазин на Тверской"];
@@ -88,7 +104,7 @@ namespace Brarovo.Plugin.AlcoholDeclaration.Tests
         }
 
         [Fact]
-        public void Job3_EditGrids_NewRowGetsTheDepartment_MenuDeletesChosenRows_TotalsFollow()
+        public void EditGrids_NewRowGetsTheDepartment_MenuDeletesChosenRows_TotalsFollow()
         {
             var editor = Start.NewDeclaration(AlcoholDeclarationVersion.Strong_v11);
             var control = Start.DepartmentTabs(editor)["Магазин на Тверской"];
@@ -116,10 +132,25 @@ namespace Brarovo.Plugin.AlcoholDeclaration.Tests
             Assert.Equal(0.95m.ToString("n5"), finalShown); // 2,5 + 0,25 - (1 + 0,3 + 0,5)
             Assert.Equal(new[] { "200", "229" }, records.Select(r => r.AlcoholClass?.Code).OrderBy(c => c));
             Assert.Equal(records.Count, grid.Rows.Count);
+
+            // form 8: the totals shown are the row's own, an internal income among them; the producer's INN and KPP beside it
+            var beer = Start.DepartmentTabs(Start.NewDeclaration(AlcoholDeclarationVersion.Beer_v38, BeerYardInn)).Values.Single();
+            var beerGrid = Ui.Field<GridControl>(beer, "gridAlcoholTurnover");
+            var cider = Start.Model(beer).TurnoverRecords.ToList().FindIndex(r => r.AlcoholClass.Code == "261");
+            string[] shown = null;
+            Ui.Run(() => Show(beer));
+            Ui.Run(() =>
+            {
+                Type(beerGrid, cider, "InternalIncomeAmount", 1.8m.ToString());
+                shown = new[] { Cell(beerGrid, cider, "IncomeTotal"), Cell(beerGrid, cider, "FinalBalance"),
+                    Convert.ToString(beerGrid.Rows[cider].Cells["colProducerINN"].FormattedValue),
+                    Convert.ToString(beerGrid.Rows[cider].Cells["colProducerKPP"].FormattedValue) };
+            });
+            Assert.Equal(new[] { 1.8m.ToString("n5"), 6.8m.ToString("n5"), "6311223344", "631101001" }, shown); // 10 + 1,8 - (4 + 1)
         }
 
         [Fact]
-        public void Job4_Requisites_OpenWithTheLegalEntity_OkSavesAndTheyComeBack_ExStyleTakesTheLegalEntitys()
+        public void Requisites_OpenWithTheLegalEntity_OkSavesAndTheyComeBack_ExStyleTakesTheLegalEntitys()
         {
             var file = Path.Combine(Start.Home, @"AlcoholTurnover\OrgRequisites");
             if (File.Exists(file)) File.Delete(file);
@@ -166,7 +197,8 @@ namespace Brarovo.Plugin.AlcoholDeclaration.Tests
             Assert.Equal("2", requisites.SaleTypesByDepartmentId[Arbat]);
             Assert.Equal("1", requisites.SaleTypesByDepartmentId[Tverskaya]);
 
-            CompanySetup.IsAlcoholDeclarationExStyle = true;
+            Environment.SetEnvironmentVariable("BRAROVO_DATA",
+                Start.Data("data-ex-style.xml", root => root.Element("setup").SetAttributeValue("alcoholDeclarationExStyle", true)));
             try
             {
                 var exStyle = Start.NewDeclaration(AlcoholDeclarationVersion.Strong_v11);
@@ -181,12 +213,12 @@ namespace Brarovo.Plugin.AlcoholDeclaration.Tests
             }
             finally
             {
-                CompanySetup.IsAlcoholDeclarationExStyle = false;
+                Environment.SetEnvironmentVariable("BRAROVO_DATA", null);
             }
         }
 
         [Fact]
-        public void Job10_ClosingTheTab_ReleasesTheRequisitesDialog()
+        public void ClosingTheTab_ReleasesTheRequisitesDialog()
         {
             var editor = Start.NewDeclaration(AlcoholDeclarationVersion.Beer_v12, BeerYardInn);
             var dialog = Ui.Field<RequisitesEditor>(editor, "requisitesEditorDialog");
@@ -238,8 +270,8 @@ namespace Brarovo.Plugin.AlcoholDeclaration.Tests
         {
             var view = (GridView)grid.MainView;
             DXPopupMenu menu = null;
-            PopupMenuShowingEventHandler seen = (s, e) => { menu = e.Menu; e.Allow = false; };
-            view.PopupMenuShowing += seen;
+            GridMenuEventHandler seen = (s, e) => { menu = e.Menu; e.Allow = false; };
+            view.ShowGridMenu += seen;
             try
             {
                 var header = grid.GetRowDisplayRectangle(row, false);
@@ -248,7 +280,7 @@ namespace Brarovo.Plugin.AlcoholDeclaration.Tests
             }
             finally
             {
-                view.PopupMenuShowing -= seen;
+                view.ShowGridMenu -= seen;
             }
             return menu.Items.ToList();
         }

@@ -18,7 +18,7 @@ using static Brarovo.UI.AlcoholTurnover.AlcoholDeclarationVersion;
 namespace Brarovo.Plugin.AlcoholDeclaration.Tests
 {
     /// <summary>
-    /// Issue 4, jobs 5-9: export, declarant menu, print, save and load, initial balances; each through the editor's buttons.
+    /// Export, declarant menu, print, save and load, initial balances of the declaration tab; each through the editor's buttons.
     /// </summary>
     public class DeclarationExportTests
     {
@@ -271,6 +271,37 @@ namespace Brarovo.Plugin.AlcoholDeclaration.Tests
             }
 
             Assert.Equal(new[] { "Декларация в файле составлена для другой организации.", "Неподдерживаемая версия формата декларации." }, refusals);
+        }
+
+        [Fact]
+        public void ASingleOutletInstallationDeclaresTheOrganisationAsItsOneDepartment()
+        {
+            Environment.SetEnvironmentVariable("BRAROVO_DATA", Start.Data("data-rms.xml", root => root.Element("setup").SetAttributeValue("rms", true)));
+            string exported = null;
+            try
+            {
+                exported = Export(Start.NewDeclaration(Strong_v11), 0);
+                var document = new XmlDocument();
+                document.Load(exported);
+                Assert.Equal(new[] { "770101001" },
+                    document.SelectNodes("/Файл/Документ/ОбъемОборота").Cast<XmlElement>().Select(s => s.GetAttribute("КППЮЛ")));
+
+                var editor = Start.NewDeclaration(Strong_v11);
+                Ui.Run(() => Ui.Field<BarButtonItem>(editor, "barButtonItemLoadInitBalance").PerformClick(),
+                    Ui.File(exported), Ui.MessageBox(DialogResult.OK), Ui.MessageBox(DialogResult.No));
+
+                // the organisation's section goes to its first department: each producer's first movement (vodka: Арбат's)
+                var arbat = Start.DepartmentTabs(editor)["Магазин на Арбате"];
+                Assert.Equal(new[] { "770445001 200 АО \"Северная винокурня\" 1.5", "770445001 229 ООО \"Импорт Вин\" 1.27", "770445001 229 ООО \"Коньячный дом Кавказ\" 1.85" },
+                    Start.Model(arbat).TurnoverRecords.Where(t => t.InitialBalance != 0)
+                        .Select(t => Row(arbat.Department.AccountingReasonCode, t.AlcoholClass.Code, t.Producer.CompanyOrName, t.InitialBalance))
+                        .OrderBy(r => r, StringComparer.Ordinal));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("BRAROVO_DATA", null);
+                if (exported != null) File.Delete(exported);
+            }
         }
 
         /// <summary>Presses Export as original or as corrective with its number; gives the file it saved.</summary>

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Xml.Linq;
 using Brarovo.Host;
 using Brarovo.Plugin.AlcoholDeclaration.AlcoholJournalDataModel;
-using Brarovo.Server;
 using Brarovo.UI.AlcoholTurnover;
 using Brarovo.UI.Common;
 using ClosedXML.Excel;
@@ -148,10 +147,8 @@ namespace Brarovo.Plugin.AlcoholDeclaration.Tests
         public void NewAgainOffersTheLastSettingsAndReportsAnOrganisationTheServerLost()
         {
             var form = OpenJournal(3, Tverskaya, Arbat);
-            var withoutArbat = Path.Combine(Start.Home, "data-without-arbat.xml");
-            var data = XDocument.Load(DataStore.Current.Path);
-            data.Root.Elements("egaisOrganization").Single(e => (string)e.Attribute("fsrarId") == Arbat).Remove();
-            data.Save(withoutArbat);
+            var withoutBoth = Start.Data("data-without-tverskaya-and-arbat.xml",
+                root => root.Elements("egaisOrganization").Where(e => (string)e.Attribute("fsrarId") != "030000654321").Remove());
             DateTime from = default, to = default;
             decimal first = 0;
             string[] organisations = null;
@@ -160,7 +157,7 @@ namespace Brarovo.Plugin.AlcoholDeclaration.Tests
 
             Ui.Run(() =>
             {
-                Environment.SetEnvironmentVariable("BRAROVO_DATA", withoutArbat);
+                Environment.SetEnvironmentVariable("BRAROVO_DATA", withoutBoth);
                 try { Button(form, "buttonNew").PerformClick(); }
                 finally { Environment.SetEnvironmentVariable("BRAROVO_DATA", null); }
             }, Ui.Dialog<NewJournalForm>(d =>
@@ -177,9 +174,11 @@ namespace Brarovo.Plugin.AlcoholDeclaration.Tests
             Assert.Equal(new DateTime(2026, 6, 1), from);
             Assert.Equal(new DateTime(2026, 6, 30), to);
             Assert.Equal(3, first);
-            Assert.Equal(new[] { TverskayaName + " (" + Tverskaya + ")", Arbat }, organisations);
+            Assert.Equal(new[] { Arbat, Tverskaya }, organisations);
             Assert.Equal(5, acts);
             Assert.Equal(new[] { "Организация с ФСРАР ИД " + Arbat + " не найдена." }, Ui.Messages);
+            // no tab: Print writes nothing
+            Assert.Empty(NewFiles(() => Button(form, "buttonPrint").PerformClick()));
         }
 
         /// <summary>Opens the journal tab from the main window and answers its dialog for June 2026.</summary>

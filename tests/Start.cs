@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Xml.Linq;
 using Brarovo.Host;
+using Brarovo.Server;
 using Brarovo.UI.AlcoholTurnover;
 using Brarovo.Plugin.AlcoholDeclaration;
 using DevExpress.XtraBars;
@@ -38,7 +40,7 @@ namespace Brarovo.Plugin.AlcoholDeclaration.Tests
 
         /// <summary>Opens the declaration tab and creates a declaration through the new-declaration dialog (Q2 2026).</summary>
         public static AlcoholDeclarationEditor NewDeclaration(AlcoholDeclarationVersion version, string inn = WineCellarInn,
-            bool writeOffsAsSales = false, params Func<System.Windows.Forms.Form, bool>[] more)
+            bool writeOffsAsSales = false)
         {
             var main = MainWindow();
             AlcoholDeclarationEditor editor = null;
@@ -46,7 +48,7 @@ namespace Brarovo.Plugin.AlcoholDeclaration.Tests
             {
                 editor = (AlcoholDeclarationEditor)main.OpenDeclaration();
                 Ui.Field<BarButtonItem>(editor, "barButtonItemNew").PerformClick();
-            }, new[] { Ui.Dialog<NewDeclarationDialog>(dialog =>
+            }, Ui.Dialog<NewDeclarationDialog>(dialog =>
             {
                 var types = Ui.Field<ComboBoxEdit>(dialog, "edtDeclarationTypes");
                 types.EditValue = types.Properties.Items.Cast<AlcoholDeclarationTypeRecord>().Single(t => t.Version == version);
@@ -56,8 +58,18 @@ namespace Brarovo.Plugin.AlcoholDeclaration.Tests
                 Ui.Field<System.Windows.Forms.DateTimePicker>(dialog, "dateTimePickerYear").Value = new DateTime(2026, 1, 1);
                 Ui.Field<CheckEdit>(dialog, "checkEditWriteOffToSales").Checked = writeOffsAsSales;
                 Ui.Field<SimpleButton>(dialog, "btnOK").PerformClick();
-            }) }.Concat(more).ToArray());
+            }));
             return editor;
+        }
+
+        /// <summary>A copy of the host's data file in the home folder, changed by the action on its root; gives its path.</summary>
+        public static string Data(string name, Action<XElement> change)
+        {
+            var file = Path.Combine(Home, name);
+            var data = XDocument.Load(DataStore.Current.Path);
+            change(data.Root);
+            data.Save(file);
+            return file;
         }
 
         /// <summary>The department tabs of an editor, by their captions.</summary>

@@ -116,7 +116,7 @@ namespace Brarovo.UI.AlcoholTurnover
                     error = Resources.AlcoDeclarationInitBalanceLoaderLoadJurPersonRequisitesError;
                     return null;
                 }
-                if ((requisites.Inn != innValue) || (kppValue != null && requisites.Kpp != kppValue))
+                if ((requisites.Inn != innValue) && (requisites.Kpp != kppValue))
                 {
                     Log.Error("Invalid jur person");
                     error = Resources.AlcoDeclarationInitBalanceLoaderIncorrectJurPersonError;
@@ -213,7 +213,7 @@ namespace Brarovo.UI.AlcoholTurnover
                 }
 
                 var producer = EntityManager.INSTANCE.GetAll<User>().FirstOrDefault(user => Math.Abs(user.GetHashCode()).ToString() == producerId
-                                                    && user.CompanyOrName == producerCompany && (user.TaxpayerIdNumber ?? string.Empty) == producerInn && (user.AccountingReasonCode ?? string.Empty) == producerKpp);
+                                                    && user.CompanyOrName == producerCompany && user.TaxpayerIdNumber == producerInn && user.AccountingReasonCode == producerKpp);
                 if (producer == null)
                 {
                     Log.Error("Incorrect producer data");

@@ -438,15 +438,16 @@ namespace Brarovo.UI.AlcoholTurnover
             loader.Load();
 
             var dialog = new NewDeclarationDialog(AlcoholDeclarationTypesProvider.Instance, loader.JurPersons);
-            if (dialog.ShowDialog() == DialogResult.OK)
+            if (((DevExpress.XtraEditors.XtraForm) dialog).ShowDialog() == DialogResult.OK)
             {
                 newDeclarationDialog = dialog;
-                isExStyle = loader.ExStyle;
                 var requisites = LoadOrganizationRequisites(loader.ExStyle);
                 btnRequisitesEdit.Enabled = !loader.ExStyle;
                 SetDeclarationControl(requisites, newDeclarationDialog);
                 PrepareTabPage(newDeclarationDialog);
             }
+
+            isExStyle = loader.ExStyle;
         }
 
         private void barButtonItemLoadInitBalance_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

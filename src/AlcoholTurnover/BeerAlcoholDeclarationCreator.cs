@@ -159,7 +159,7 @@ namespace Brarovo.UI.AlcoholTurnover
             producerOrImporterElement.SetElementAttribute("ИдПроизвИмп", GetExportXmlId(producerOrImporter));
 
             var suppliers = incomeItems.Where(rec => rec.Supplier != null).Select(rec => rec.Supplier)
-                .Union(returnItems.Where(rec => IsNewVersion && rec.Supplier != null).Select(rec => rec.Supplier))
+                .Union(returnItems.Where(rec => rec.Supplier != null).Select(rec => rec.Supplier))
                 .Distinct()
                 .ToList();
 

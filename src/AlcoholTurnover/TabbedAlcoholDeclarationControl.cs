@@ -27,7 +27,7 @@ namespace Brarovo.UI.AlcoholTurnover
 
         public AlcoholJournalReport GetActiveControl()
         {
-            return xtraTabControl.SelectedTabPage.Controls[0] as AlcoholJournalReport;
+            return xtraTabControl.SelectedTabPage?.Controls[0] as AlcoholJournalReport;
         }
     }
 }

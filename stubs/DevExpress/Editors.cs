@@ -214,8 +214,20 @@ namespace DevExpress.XtraEditors
 
     public class SimpleButton : Button
     {
+        private ImageLocation imageLocation;
+
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public ImageLocation ImageLocation { get; set; }
+
+        /// <summary>MiddleLeft draws the image beside the caption, before it.</summary>
+        public ImageLocation ImageLocation
+        {
+            get => imageLocation;
+            set
+            {
+                imageLocation = value;
+                TextImageRelation = value == ImageLocation.MiddleLeft ? TextImageRelation.ImageBeforeText : TextImageRelation.Overlay;
+            }
+        }
     }
 
     /// <summary>A button that drops down its DropDownControl (a PopupMenu) when clicked.</summary>
@@ -324,6 +336,14 @@ namespace DevExpress.XtraEditors
         {
             base.OnSelectedIndexChanged(e);
             EditValueChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>The edited text changes the value too: a text other than the chosen item's drops the choice.</summary>
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            if (SelectedIndex >= 0 && Text != GetItemText(SelectedItem)) SelectedIndex = -1;
+            else EditValueChanged?.Invoke(this, EventArgs.Empty);
         }
     }
 

@@ -99,7 +99,6 @@ namespace Brarovo.Data
     public class Store : Entity
     {
         public string NameLocal { get; set; }
-        public DepartmentEntity Department { get; set; }
 
         public override string ToString() => NameLocal ?? string.Empty;
     }

@@ -19,13 +19,14 @@ namespace Brarovo.Common
         }
     }
 
-    /// <summary>Installation settings of the host: the stand-in is a multi-outlet back office, not an RMS (single outlet).</summary>
+    /// <summary>Installation settings of the host, kept in its data file.</summary>
     public static class CompanySetup
     {
-        public static bool IsRMS => false;
+        /// <summary>A single-outlet installation: the legal entity is its one department.</summary>
+        public static bool IsRMS => Server.DataStore.Current.IsRMS;
 
-        /// <summary>Requisites of the alcohol declaration come from the legal entity's data (set by the host's setup).</summary>
-        public static bool IsAlcoholDeclarationExStyle { get; set; }
+        /// <summary>Requisites of the alcohol declaration come from the legal entity's data.</summary>
+        public static bool IsAlcoholDeclarationExStyle => Server.DataStore.Current.IsAlcoholDeclarationExStyle;
     }
 
     public static class DecimalExtensions

@@ -26,7 +26,7 @@ namespace Brarovo.Server
         public decimal Decalitres => Math.Abs(Quantity) * Product.Volume / 10m;
     }
 
-    /// <summary>The data file: BRAROVO_DATA, else data.xml next to this assembly. Read once per path.</summary>
+    /// <summary>The data file: BRAROVO_DATA, else data.xml next to this assembly. Read again when another path is set or the file changes, as a live server's data does.</summary>
     public class DataStore
     {
         private static DataStore current;
@@ -43,7 +43,7 @@ namespace Brarovo.Server
                     path = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(assemblyPath) ?? ".", "data.xml");
                 }
                 path = System.IO.Path.GetFullPath(path);
-                if (current == null || current.Path != path)
+                if (current == null || current.Path != path || current.Written != File.GetLastWriteTimeUtc(path))
                 {
                     current = new DataStore(path);
                 }
@@ -52,15 +52,23 @@ namespace Brarovo.Server
         }
 
         public string Path { get; }
+        private DateTime Written { get; }
         public List<Entity> Entities { get; } = new List<Entity>();
         public List<Posting> Postings { get; } = new List<Posting>();
         public List<EgaisOrganizationEntity> EgaisOrganizations { get; } = new List<EgaisOrganizationEntity>();
         public List<EgaisShopWriteoffAct> ShopWriteoffActs { get; } = new List<EgaisShopWriteoffAct>();
 
+        /// <summary>The host's setup flags (element setup): a single-outlet installation; declaration requisites from the legal entity.</summary>
+        public bool IsRMS { get; }
+        public bool IsAlcoholDeclarationExStyle { get; }
+
         private DataStore(string path)
         {
             Path = path;
+            Written = File.GetLastWriteTimeUtc(path);
             var root = XDocument.Load(path).Root;
+            IsRMS = (bool?)root.Element("setup")?.Attribute("rms") ?? false;
+            IsAlcoholDeclarationExStyle = (bool?)root.Element("setup")?.Attribute("alcoholDeclarationExStyle") ?? false;
 
             foreach (var e in root.Elements("jurPerson"))
             {
@@ -86,7 +94,7 @@ namespace Brarovo.Server
                     jurPerson.Departments.Add(department);
                     foreach (var s in d.Elements("store"))
                     {
-                        department.Stores.Add(Add(new Store { Id = Id(s), NameLocal = Str(s, "name"), Department = department }));
+                        department.Stores.Add(Add(new Store { Id = Id(s), NameLocal = Str(s, "name") }));
                     }
                 }
             }

@@ -95,13 +95,12 @@ namespace Brarovo.Server
 
     public class EgaisEntitiesService
     {
-        /// <summary>EGAIS organisations known to the server. The stand-in keeps no revisions: it always sends all
-        /// (or the one with <paramref name="fsRarId"/> when given).</summary>
+        /// <summary>EGAIS organisations known to the server. The stand-in keeps no revisions: it always sends all.</summary>
         public ServiceCall<EgaisEntitiesUpdate> GetEgaisEntitiesUpdate(long revision, string fsRarId)
         {
             return new ServiceCall<EgaisEntitiesUpdate>(() => new EgaisEntitiesUpdate
             {
-                Organizations = DataStore.Current.EgaisOrganizations.Where(o => fsRarId == null || o.ClientRegId == fsRarId).ToList()
+                Organizations = DataStore.Current.EgaisOrganizations.ToList()
             });
         }
     }

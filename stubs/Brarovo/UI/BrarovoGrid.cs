@@ -60,7 +60,7 @@ namespace Brarovo.UI.Common.Controls.BrarovoGrid
             ContextAction?.Invoke(this, new ContextMenuActionArgs(action, rowHandle));
         }
 
-        protected override void OnPopupMenuShowing(PopupMenuShowingEventArgs e)
+        protected override void OnPopupMenuShowing(GridMenuEventArgs e)
         {
             base.OnPopupMenuShowing(e);
             if (!ShowContextMenu || MenuItemsFactory == null) return;
