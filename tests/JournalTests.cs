@@ -148,7 +148,7 @@ namespace Brarovo.Plugin.AlcoholDeclaration.Tests
         {
             var form = OpenJournal(3, Tverskaya, Arbat);
             var withoutBoth = Start.Data("data-without-tverskaya-and-arbat.xml",
-                root => root.Elements("egaisOrganization").Where(e => (string)e.Attribute("fsrarId") != "030000654321").Remove());
+                root => root.Elements("egaisOrganization").Where(e => new[] { Tverskaya, Arbat }.Contains((string)e.Attribute("fsrarId"))).Remove());
             DateTime from = default, to = default;
             decimal first = 0;
             string[] organisations = null;
