@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Xml.Linq;
 using Brarovo.Data;
 using Brarovo.Framework.Data;
 using Brarovo.UI.AlcoholTurnover;
@@ -71,6 +72,24 @@ namespace Brarovo.Plugin.AlcoholDeclaration.Tests
             Assert.Equal(1.85m, producer.FinalBalance);
 
             Assert.DoesNotContain(models[Tverskaya].TurnoverRecords, r => r.Producer == null);
+
+            // 04-03 a sale of 60 pcs of Арагви (4,2) with its producer 03 takes both of 03's layers (2,52 and 1,2) and leaves 03
+            // short by 0,48; so the sale without producer finds 2,25 of 02 only, and its 0,25 left goes to the row without producer.
+            Environment.SetEnvironmentVariable("BRAROVO_DATA", Start.Data("data-short.xml", root => root.Add(new XElement("posting",
+                new XAttribute("date", "2026-04-03"), new XAttribute("store", "33333333-0000-0000-0000-000000000001"),
+                new XAttribute("product", "77777777-0000-0000-0000-000000000003"), new XAttribute("producer", Importer3),
+                new XAttribute("type", "SESSION_WRITEOFF"), new XAttribute("qty", "-60")))));
+            try
+            {
+                models = Build(new StrongAlcoholReportBuilder(AlcoholDeclarationVersion.Strong_v11), YearQuarter.SecondQuarter);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("BRAROVO_DATA", null);
+            }
+            Assert.Equal(4.2m + 0.14m, Row(models, Tverskaya, Cognac, Importer3).SoldAmount);
+            Assert.Equal(2.25m, Row(models, Tverskaya, Cognac, Producer2).SoldAmount);
+            Assert.Equal(0.25m, models[Tverskaya].TurnoverRecords.Single(r => r.AlcoholClass.Code == Cognac && r.Producer == null).SoldAmount);
         }
 
         [Fact]

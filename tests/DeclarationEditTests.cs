@@ -153,7 +153,17 @@ namespace Brarovo.Plugin.AlcoholDeclaration.Tests
         public void Requisites_OpenWithTheLegalEntity_OkSavesAndTheyComeBack_ExStyleTakesTheLegalEntitys()
         {
             var file = Path.Combine(Start.Home, @"AlcoholTurnover\OrgRequisites");
-            if (File.Exists(file)) File.Delete(file);
+            // a file that can't be read: OK keeps it as it is, with the requisites of other organisations it may hold
+            Directory.CreateDirectory(Path.Combine(Start.Home, "AlcoholTurnover"));
+            File.WriteAllText(file, "не реквизиты");
+            var unread = Start.NewDeclaration(AlcoholDeclarationVersion.Strong_v11, Start.WineCellarInn, false, Ui.MessageBox());
+            Assert.Equal("Не удалось загрузить реквизиты организации.", Ui.Messages.Last());
+            Ui.Run(() => Ui.Field<SimpleButton>(unread, "btnRequisitesEdit").PerformClick(),
+                Ui.Dialog<RequisitesEditor>(dialog => Ui.Field<SimpleButton>(dialog, "btnOk").PerformClick()), Ui.MessageBox());
+            Assert.Equal("Не удалось сохранить реквизиты.", Ui.Messages.Last());
+            Assert.Equal("не реквизиты", File.ReadAllText(file));
+
+            File.Delete(file);
             var editor = Start.NewDeclaration(AlcoholDeclarationVersion.Strong_v11);
             var shown = new List<string>();
             Exception failed = null;
@@ -199,9 +209,12 @@ namespace Brarovo.Plugin.AlcoholDeclaration.Tests
 
             Environment.SetEnvironmentVariable("BRAROVO_DATA",
                 Start.Data("data-ex-style.xml", root => root.Element("setup").SetAttributeValue("alcoholDeclarationExStyle", true)));
+            var saved = Path.Combine(Start.Home, "saved-before-ex-style.xml");
+            File.Delete(saved);
+            AlcoholDeclarationEditor exStyle;
             try
             {
-                var exStyle = Start.NewDeclaration(AlcoholDeclarationVersion.Strong_v11);
+                exStyle = Start.NewDeclaration(AlcoholDeclarationVersion.Strong_v11);
                 Assert.False(Ui.Get(() => Ui.Field<SimpleButton>(exStyle, "btnRequisitesEdit").Enabled));
                 var fromEntity = Ui.Field<AlcDecOrganizationRequisites>(
                     Ui.Field<AlcoholDeclarationController>(exStyle, "alcoholDeclarationController"), "requisites");
@@ -210,18 +223,36 @@ namespace Brarovo.Plugin.AlcoholDeclaration.Tests
 
                 Ui.Run(() => Ui.Field<BarButtonItem>(exStyle, "barButtonItemSave").PerformClick(), Ui.MessageBox());
                 Assert.Contains("реквизиты декларации берутся из карточки юридического лица", Ui.Messages.Last());
+
+                // the declaration opened before the flag was set keeps its own when New is cancelled: it still saves
+                Ui.Run(() => Ui.Field<BarButtonItem>(next, "barButtonItemNew").PerformClick(),
+                    Ui.Dialog<NewDeclarationDialog>(dialog => Ui.Field<SimpleButton>(dialog, "btnCancel").PerformClick()));
+                Ui.Run(() => Ui.Field<BarButtonItem>(next, "barButtonItemSave").PerformClick(), Ui.File(saved), Ui.MessageBox());
+                Assert.Equal("Декларация сохранена.", Ui.Messages.Last());
             }
             finally
             {
                 Environment.SetEnvironmentVariable("BRAROVO_DATA", null);
             }
+
+            // loaded with the flag off, the ex-style declaration's tab saves again
+            Ui.Run(() => Ui.Field<BarButtonItem>(exStyle, "barButtonItemLoad").PerformClick(), Ui.File(saved), Ui.MessageBox(DialogResult.OK));
+            File.Delete(saved);
+            Ui.Run(() => Ui.Field<BarButtonItem>(exStyle, "barButtonItemSave").PerformClick(), Ui.File(saved), Ui.MessageBox());
+            Assert.Equal("Декларация сохранена.", Ui.Messages.Last());
+            File.Delete(saved);
         }
 
         [Fact]
-        public void ClosingTheTab_ReleasesTheRequisitesDialog()
+        public void ANewDeclarationOrClosingTheTab_ReleasesTheRequisitesDialog()
         {
             var editor = Start.NewDeclaration(AlcoholDeclarationVersion.Beer_v12, BeerYardInn);
+            var first = Ui.Field<RequisitesEditor>(editor, "requisitesEditorDialog");
+            // a second declaration in the tab releases the first one's
+            Ui.Run(() => Ui.Field<BarButtonItem>(editor, "barButtonItemNew").PerformClick(),
+                Start.FillNewDeclaration(AlcoholDeclarationVersion.Beer_v38, BeerYardInn));
             var dialog = Ui.Field<RequisitesEditor>(editor, "requisitesEditorDialog");
+            Assert.True(first.IsDisposed);
             Assert.False(dialog.IsDisposed);
 
             Ui.Run(() => ((ToolStripMenuItem)MainFormInstance.MainForm.MainMenuStrip.Items[0]).DropDownItems

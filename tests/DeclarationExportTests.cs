@@ -252,13 +252,18 @@ namespace Brarovo.Plugin.AlcoholDeclaration.Tests
         public void InitialBalancesRefuseAnotherOrganisationOrNoDeclaration()
         {
             var otherOrganisation = Export(Start.NewDeclaration(Beer_v12, BeerYardInn), 0);
+            var editor = Start.NewDeclaration(Strong_v11);
+            // the organisation's own INN under another KPP
+            var otherKpp = Export(editor, 0);
+            var document = XDocument.Load(otherKpp);
+            document.Root.Element("Документ").Element("Организация").Element("Реквизиты").Element("ЮЛ").SetAttributeValue("КППЮЛ", "770101002");
+            document.Save(otherKpp);
             var noDeclaration = Path.Combine(Start.Home, "no-declaration.xml");
             File.WriteAllText(noDeclaration, "<?xml version=\"1.0\"?><Обороты/>");
-            var editor = Start.NewDeclaration(Strong_v11);
             var refusals = new List<string>();
             try
             {
-                foreach (var file in new[] { otherOrganisation, noDeclaration })
+                foreach (var file in new[] { otherOrganisation, otherKpp, noDeclaration })
                 {
                     Ui.Run(() => Ui.Field<BarButtonItem>(editor, "barButtonItemLoadInitBalance").PerformClick(),
                         Ui.File(file), Ui.MessageBox(DialogResult.OK), Ui.MessageBox());
@@ -268,9 +273,10 @@ namespace Brarovo.Plugin.AlcoholDeclaration.Tests
             finally
             {
                 File.Delete(otherOrganisation);
+                File.Delete(otherKpp);
             }
 
-            Assert.Equal(new[] { "Декларация в файле составлена для другой организации.", "Неподдерживаемая версия формата декларации." }, refusals);
+            Assert.Equal(new[] { "Декларация в файле составлена для другой организации.", "Декларация в файле составлена для другой организации.", "Неподдерживаемая версия формата декларации." }, refusals);
         }
 
         [Fact]

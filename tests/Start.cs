@@ -38,9 +38,10 @@ namespace Brarovo.Plugin.AlcoholDeclaration.Tests
             });
         }
 
-        /// <summary>Opens the declaration tab and creates a declaration through the new-declaration dialog (Q2 2026).</summary>
+        /// <summary>Opens the declaration tab and creates a declaration through the new-declaration dialog (Q2 2026);
+        /// more answers take the windows that open after it.</summary>
         public static AlcoholDeclarationEditor NewDeclaration(AlcoholDeclarationVersion version, string inn = WineCellarInn,
-            bool writeOffsAsSales = false)
+            bool writeOffsAsSales = false, params Func<System.Windows.Forms.Form, bool>[] more)
         {
             var main = MainWindow();
             AlcoholDeclarationEditor editor = null;
@@ -48,7 +49,15 @@ namespace Brarovo.Plugin.AlcoholDeclaration.Tests
             {
                 editor = (AlcoholDeclarationEditor)main.OpenDeclaration();
                 Ui.Field<BarButtonItem>(editor, "barButtonItemNew").PerformClick();
-            }, Ui.Dialog<NewDeclarationDialog>(dialog =>
+            }, new[] { FillNewDeclaration(version, inn, writeOffsAsSales) }.Concat(more).ToArray());
+            return editor;
+        }
+
+        /// <summary>Fills the new-declaration dialog for Q2 2026 and presses OK.</summary>
+        public static Func<System.Windows.Forms.Form, bool> FillNewDeclaration(AlcoholDeclarationVersion version, string inn = WineCellarInn,
+            bool writeOffsAsSales = false)
+        {
+            return Ui.Dialog<NewDeclarationDialog>(dialog =>
             {
                 var types = Ui.Field<ComboBoxEdit>(dialog, "edtDeclarationTypes");
                 types.EditValue = types.Properties.Items.Cast<AlcoholDeclarationTypeRecord>().Single(t => t.Version == version);
@@ -58,14 +67,14 @@ namespace Brarovo.Plugin.AlcoholDeclaration.Tests
                 Ui.Field<System.Windows.Forms.DateTimePicker>(dialog, "dateTimePickerYear").Value = new DateTime(2026, 1, 1);
                 Ui.Field<CheckEdit>(dialog, "checkEditWriteOffToSales").Checked = writeOffsAsSales;
                 Ui.Field<SimpleButton>(dialog, "btnOK").PerformClick();
-            }));
-            return editor;
+            });
         }
 
         /// <summary>A copy of the host's data file in the home folder, changed by the action on its root; gives its path.</summary>
         public static string Data(string name, Action<XElement> change)
         {
             var file = Path.Combine(Home, name);
+            Directory.CreateDirectory(Home);
             var data = XDocument.Load(DataStore.Current.Path);
             change(data.Root);
             data.Save(file);

@@ -111,7 +111,7 @@ namespace Brarovo.UI.AlcoholTurnover
 
         var alcoholClass = product.Key.AlcoholClass;
         var department = product.Key.DepartmentEntity;
-        var initialBalance = items.Where(item => item.Producer != null && item.InitialBalance != decimal.Zero && object.Equals(item.Product.AlcoholClass, alcoholClass) && jurPersonEx.GetDepartment(item.Store.Id) == department).GroupBy(item => item.Producer).ToDictionary(pair => pair.Key, pair => pair.ToList().Select(ti => ti.InitialBalance).Sum());
+        var initialBalance = items.Where(item => item.Producer != null && item.InitialBalance != decimal.Zero && object.Equals(item.Product == null ? null : item.Product.AlcoholClass, alcoholClass) && jurPersonEx.GetDepartment(item.Store.Id) == department).GroupBy(item => item.Producer).ToDictionary(pair => pair.Key, pair => pair.ToList().Select(ti => ti.InitialBalance).Sum());
         var turnoverBalance = balanceByProducer.Any() ? balanceByProducer : initialBalance;
 
         var turnovers = departmentTurnoverItems.GetOrAdd(department, value => new List<AlcoholTurnoverItem>());
@@ -250,7 +250,7 @@ namespace Brarovo.UI.AlcoholTurnover
               var fifoItem = fifoItemsList.FirstOrDefault(item => object.Equals(item.Producer, defaultProducer));
               if (fifoItem == null)
               {
-                fifoItemsList.Add(new FifoItem(defaultProducer, creditAmount));
+                fifoItemsList.Add(new FifoItem(defaultProducer, -creditAmount));
                 break;
               }
 

@@ -13,7 +13,7 @@ namespace Brarovo.UI.AlcoholTurnover
 
         public AddressElement (string address)
         {
-            if (!address.StartsWith (CountryCodeRus.ToString ()))
+            if (address != null && !address.StartsWith (CountryCodeRus.ToString ()))
             {
                 address = $"{CountryCodeRus}, {address}";
             }

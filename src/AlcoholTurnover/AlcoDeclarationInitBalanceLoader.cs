@@ -116,7 +116,7 @@ namespace Brarovo.UI.AlcoholTurnover
                     error = Resources.AlcoDeclarationInitBalanceLoaderLoadJurPersonRequisitesError;
                     return null;
                 }
-                if ((requisites.Inn != innValue) && (requisites.Kpp != kppValue))
+                if ((requisites.Inn != innValue) || (kppValue != null && requisites.Kpp != kppValue))
                 {
                     Log.Error("Invalid jur person");
                     error = Resources.AlcoDeclarationInitBalanceLoaderIncorrectJurPersonError;

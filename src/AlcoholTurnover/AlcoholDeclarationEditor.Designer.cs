@@ -40,6 +40,7 @@ namespace Brarovo.UI.AlcoholTurnover
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AlcoholDeclarationEditor));
             this.btnExportToXml = new DevExpress.XtraEditors.SimpleButton();
             this.btnRequisitesEdit = new DevExpress.XtraEditors.SimpleButton();
@@ -48,12 +49,12 @@ namespace Brarovo.UI.AlcoholTurnover
             this.mainTableLayout = new System.Windows.Forms.TableLayoutPanel();
             this.flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
             this.dropDownButtonAction = new DevExpress.XtraEditors.DropDownButton();
-            this.popupMenuAction = new DevExpress.XtraBars.PopupMenu();
+            this.popupMenuAction = new DevExpress.XtraBars.PopupMenu(this.components);
             this.barButtonItemNew = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemSave = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemLoad = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemLoadInitBalance = new DevExpress.XtraBars.BarButtonItem();
-            this.barManagerActions = new DevExpress.XtraBars.BarManager();
+            this.barManagerActions = new DevExpress.XtraBars.BarManager(this.components);
             this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
@@ -61,7 +62,7 @@ namespace Brarovo.UI.AlcoholTurnover
             this.barButtonItemExporTurnover = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemCounteragentExport = new DevExpress.XtraBars.BarButtonItem();
             this.ddbDeclarantMenu = new DevExpress.XtraEditors.DropDownButton();
-            this.popupDeclarantMenu = new DevExpress.XtraBars.PopupMenu();
+            this.popupDeclarantMenu = new DevExpress.XtraBars.PopupMenu(this.components);
             this.rgrCorrectionOrOriginal = new DevExpress.XtraEditors.RadioGroup();
             this.tableLayoutPanel5 = new System.Windows.Forms.TableLayoutPanel();
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();

@@ -272,7 +272,7 @@ namespace Brarovo.UI.AlcoholTurnover
                 using (var dialog = new LongTaskDialog())
                 {
                     dialog.Caption = Resources.AlcoholDeclarationEditorLoadInitBalanceCaption;
-                    dialog.MessageText = dialog.Caption = Resources.AlcoholDeclarationEditorLoadInitBalanceMessage;
+                    dialog.MessageText = Resources.AlcoholDeclarationEditorLoadInitBalanceMessage;
                     dialog.SupportsCancellation = false;
 
                     dialog.DoWork += DoLoadInitBalance;
@@ -355,6 +355,7 @@ namespace Brarovo.UI.AlcoholTurnover
         {
             if (!exStyle)
             {
+                requisitesEditorDialog?.Dispose();
                 requisitesEditorDialog = new RequisitesEditor(newDeclarationDialog.JurPerson.Id);
                 requisitesEditorDialog.ApplyJurPerson(newDeclarationDialog.JurPerson);
                 return requisitesEditorDialog.GetRequisites();
@@ -445,9 +446,8 @@ namespace Brarovo.UI.AlcoholTurnover
                 btnRequisitesEdit.Enabled = !loader.ExStyle;
                 SetDeclarationControl(requisites, newDeclarationDialog);
                 PrepareTabPage(newDeclarationDialog);
+                isExStyle = loader.ExStyle;
             }
-
-            isExStyle = loader.ExStyle;
         }
 
         private void barButtonItemLoadInitBalance_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

@@ -78,7 +78,8 @@ namespace Brarovo.UI.AlcoholTurnover
 		{
 			OfficeHelper.CreateTempFolderBrarovo();
 
-			CompositeLink compositeLink = new CompositeLink(new PrintingSystem());
+			var printingSystem = new PrintingSystem();
+			CompositeLink compositeLink = new CompositeLink(printingSystem);
 
 			var areas = new[]
 			{
@@ -130,6 +131,7 @@ namespace Brarovo.UI.AlcoholTurnover
 			}
 
 			compositeLink.ExportToXlsx(fileName);
+			printingSystem.Dispose();
 
 			if (File.Exists(fileName)) //Проверяем, создался ли файл.
 			{

@@ -91,6 +91,7 @@ namespace Brarovo.UI.AlcoholTurnover
 			{
 				UnitAmountIncome = 0;
 				UnitWeightIncome = 0;
+				Income = false;
 			}
 		}
 

@@ -152,7 +152,8 @@ namespace Brarovo.UI.AlcoholTurnover
         /// <param name="record">строка оборота</param>
         private decimal GetIncomeTotal(AlcoholTurnoverItem record)
         {
-            return GetPurchasingTotal(record) + record.ReturnedAmount + record.OtherIncomeAmount;
+            return GetPurchasingTotal(record) + record.ReturnedAmount + record.OtherIncomeAmount +
+                   record.InternalIncomeAmount;
         }
 
         /// <summary>

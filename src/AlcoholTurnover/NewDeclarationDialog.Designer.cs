@@ -34,6 +34,7 @@ namespace Brarovo.UI.AlcoholTurnover
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(NewDeclarationDialog));
             this.tableLayoutPanelMain = new System.Windows.Forms.TableLayoutPanel();
             this.tableLayoutPanelJurPerson = new System.Windows.Forms.TableLayoutPanel();
@@ -52,7 +53,7 @@ namespace Brarovo.UI.AlcoholTurnover
             this.btnCancel = new DevExpress.XtraEditors.SimpleButton();
             this.checkEditWriteOffToSales = new DevExpress.XtraEditors.CheckEdit();
             this.label3 = new System.Windows.Forms.Label();
-            this.toolTipController = new DevExpress.Utils.ToolTipController();
+            this.toolTipController = new DevExpress.Utils.ToolTipController(this.components);
             this.edtDeclarationTypes = new DevExpress.XtraEditors.ComboBoxEdit();
             this.tableLayoutPanelMain.SuspendLayout();
             this.tableLayoutPanelJurPerson.SuspendLayout();

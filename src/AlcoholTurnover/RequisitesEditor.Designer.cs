@@ -17,6 +17,7 @@ namespace Brarovo.UI.AlcoholTurnover
 
 				private void InitializeComponent()
 				{
+						this.components = new System.ComponentModel.Container();
 						System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(RequisitesEditor));
 						Brarovo.UI.Common.Controls.BrarovoGrid.DefaultMenuItemsFactory defaultMenuItemsFactory1 = new Brarovo.UI.Common.Controls.BrarovoGrid.DefaultMenuItemsFactory();
 						Brarovo.UI.Common.Controls.BrarovoGrid.DefaultMenuItemsFactory defaultMenuItemsFactory2 = new Brarovo.UI.Common.Controls.BrarovoGrid.DefaultMenuItemsFactory();
@@ -106,7 +107,7 @@ namespace Brarovo.UI.AlcoholTurnover
 						this.columnDepartment = new DevExpress.XtraGrid.Columns.GridColumn();
 						this.columnSaleType = new DevExpress.XtraGrid.Columns.GridColumn();
 						this.comboBoxSaleType = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
-						this.toolTipController = new DevExpress.Utils.ToolTipController();
+						this.toolTipController = new DevExpress.Utils.ToolTipController(this.components);
 						this.scrollableControl = new System.Windows.Forms.ScrollableControl();
 						this.tableLayoutPanel1.SuspendLayout();
 						this.groupBoxBeerRequesites.SuspendLayout();

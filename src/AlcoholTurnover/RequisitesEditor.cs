@@ -159,6 +159,8 @@ namespace Brarovo.UI.AlcoholTurnover
 						}
 						catch (Exception ex)
 						{
+								// with no list, saving fails and leaves the file that couldn't be read as it is
+								requisitesesList = null;
 								GuiUtil.ShowErrorMessage(this, Resources.RequisitesEditorLoadFailure);
 								Log.Error("Loading requisites failed", ex);
 						}

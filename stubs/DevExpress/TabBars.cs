@@ -79,6 +79,9 @@ namespace DevExpress.XtraBars
         public Control Form { get; set; }
         public int MaxItemId { get; set; }
 
+        public BarManager() { }
+        public BarManager(IContainer container) { container.Add(this); }
+
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -100,6 +103,9 @@ namespace DevExpress.XtraBars
         public string Name { get; set; }
         public BarManager Manager { get; set; }
         public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
+
+        public PopupMenu() { }
+        public PopupMenu(IContainer container) { container.Add(this); }
 
         public void BeginInit() { }
         public void EndInit() { }

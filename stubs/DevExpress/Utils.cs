@@ -83,6 +83,7 @@ namespace DevExpress.Utils
         private Control hintControl;
 
         public ToolTipController() { }
+        public ToolTipController(IContainer container) { container.Add(this); }
 
         public int AutoPopDelay { get => toolTip.AutoPopDelay; set => toolTip.AutoPopDelay = value; }
         public int ReshowDelay { get => toolTip.ReshowDelay; set => toolTip.ReshowDelay = value; }

@@ -104,10 +104,10 @@ namespace Brarovo.UI.PrintTemplates.Reports
             this.stiReportDataSource3 = new Stimulsoft.Report.Design.StiReportDataSource("bindingSourceIncomeItems", this.bindingSourceIncomeItems);
             this.bindingSourceTurnoverWithDepItems = new System.Windows.Forms.BindingSource();
             this.stiReportDataSource4 = new Stimulsoft.Report.Design.StiReportDataSource("bindingSourceTurnoverWithDepItems", this.bindingSourceTurnoverWithDepItems);
-            this.stiReportDataSource8 = new Stimulsoft.Report.Design.StiReportDataSource("bindingSourceTurnoverWithDepItems", this.bindingSourceTurnoverWithDepItems);
+            this.bindingSourceIncomeWithDepItems = new System.Windows.Forms.BindingSource();
+            this.stiReportDataSource8 = new Stimulsoft.Report.Design.StiReportDataSource("bindingSourceIncomeWithDepItems", this.bindingSourceIncomeWithDepItems);
             this.bindingSourceLicenses = new System.Windows.Forms.BindingSource();
             this.stiReportDataSource19 = new Stimulsoft.Report.Design.StiReportDataSource("bindingSourceLicenses", this.bindingSourceLicenses);
-            this.bindingSourceIncomeWithDepItems = new System.Windows.Forms.BindingSource();
             ((System.ComponentModel.ISupportInitialize)(this.bindingSourceHeader)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.bindingSourceTurnoverItems)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.bindingSourceIncomeItems)).BeginInit();
@@ -176,8 +176,8 @@ namespace Brarovo.UI.PrintTemplates.Reports
             // 
             // stiReportDataSource8
             // 
-            this.stiReportDataSource8.Item = this.bindingSourceTurnoverWithDepItems;
-            this.stiReportDataSource8.Name = "bindingSourceTurnoverWithDepItems";
+            this.stiReportDataSource8.Item = this.bindingSourceIncomeWithDepItems;
+            this.stiReportDataSource8.Name = "bindingSourceIncomeWithDepItems";
             // 
             // bindingSourceLicenses
             // 
