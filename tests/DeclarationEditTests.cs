@@ -25,8 +25,10 @@ namespace Brarovo.Plugin.AlcoholDeclaration.Tests
     /// sold 0,55 (6 pcs to a customer, 5 pcs session), write-off/shortage/production 0,3, returned to the producer 0,5: final 1,4.
     /// Cider of Подольск: opening 10 (200 pcs), sold 4 (80 pcs), returned to the supplier 1 (20 pcs): final 5.
     /// </summary>
-    public class DeclarationEditTests
+    public class DeclarationEditTests : IDisposable
     {
+        public void Dispose() => Start.CloseWindows();
+
         private const string BeerYardInn = "5036123456";
         private static readonly Guid Tverskaya = Guid.Parse("22222222-0000-0000-0000-000000000001");
         private static readonly Guid Arbat = Guid.Parse("22222222-0000-0000-0000-000000000002");

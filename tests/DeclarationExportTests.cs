@@ -20,8 +20,10 @@ namespace Brarovo.Plugin.AlcoholDeclaration.Tests
     /// <summary>
     /// Export, declarant menu, print, save and load, initial balances of the declaration tab; each through the editor's buttons.
     /// </summary>
-    public class DeclarationExportTests
+    public class DeclarationExportTests : IDisposable
     {
+        public void Dispose() => Start.CloseWindows();
+
         private const string WineCellarInn = Start.WineCellarInn;
         private const string BeerYardInn = "5036123456";
 

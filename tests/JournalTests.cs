@@ -22,8 +22,10 @@ namespace Brarovo.Plugin.AlcoholDeclaration.Tests
     /// Tverskaya (030000123456): act 1 of 01.06 (vodka 3, cognac 2), act 2 of 01.06 (vodka 1), act 3 of 02.06 (vodka 4);
     /// Arbat (030000123457): act 1 of 01.06 (vodka 2).
     /// </summary>
-    public class JournalTests
+    public class JournalTests : IDisposable
     {
+        public void Dispose() => Start.CloseWindows();
+
         private const string Tverskaya = "030000123456";
         private const string Arbat = "030000123457";
         private const string TverskayaName = "ООО \"Винный погреб\" (Тверская)";

@@ -38,6 +38,16 @@ namespace Brarovo.Plugin.AlcoholDeclaration.Tests
             });
         }
 
+        /// <summary>Disposes the main windows a test opened: left open, each would slow the modal windows of later tests.</summary>
+        public static void CloseWindows()
+        {
+            Ui.Run(() =>
+            {
+                foreach (var window in System.Windows.Forms.Application.OpenForms.OfType<MainWindow>().ToList())
+                    window.Dispose();
+            });
+        }
+
         /// <summary>Opens the declaration tab and creates a declaration through the new-declaration dialog (Q2 2026);
         /// more answers take the windows that open after it.</summary>
         public static AlcoholDeclarationEditor NewDeclaration(AlcoholDeclarationVersion version, string inn = WineCellarInn,
