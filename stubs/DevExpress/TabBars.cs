@@ -79,7 +79,6 @@ namespace DevExpress.XtraBars
         public Control Form { get; set; }
         public int MaxItemId { get; set; }
 
-        public BarManager() { }
         public BarManager(IContainer container) { container.Add(this); }
 
         public void BeginInit() { }
@@ -104,7 +103,6 @@ namespace DevExpress.XtraBars
         public BarManager Manager { get; set; }
         public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
 
-        public PopupMenu() { }
         public PopupMenu(IContainer container) { container.Add(this); }
 
         public void BeginInit() { }

@@ -82,7 +82,6 @@ namespace DevExpress.Utils
         private readonly ToolTip toolTip = new ToolTip();
         private Control hintControl;
 
-        public ToolTipController() { }
         public ToolTipController(IContainer container) { container.Add(this); }
 
         public int AutoPopDelay { get => toolTip.AutoPopDelay; set => toolTip.AutoPopDelay = value; }
