@@ -115,8 +115,7 @@ namespace Brarovo.UI.AlcoholTurnover
         var turnoverBalance = balanceByProducer.Any() ? balanceByProducer : initialBalance;
 
         var turnovers = departmentTurnoverItems.GetOrAdd(department, value => new List<AlcoholTurnoverItem>());
-        var createdTurnoverItems = CreateFifoTurnoverItems(turnoverBalance, alcoholClass, department, product.Value.ToList());
-        turnovers.AddRange(createdTurnoverItems);
+        turnovers.AddRange(CreateFifoTurnoverItems(turnoverBalance, alcoholClass, department, product.Value.ToList()));
         fifoItemsList.Clear();
       }
       return departmentTurnoverItems;
@@ -124,12 +123,11 @@ namespace Brarovo.UI.AlcoholTurnover
 
     private Dictionary<DepartmentEntityEx, List<AlcoholIncomeItem>> GroupByDepartmentIncomeItems(IEnumerable<AlcoholIncomeReportItem> items, JurPersonEx jurPersonEx)
     {
-      var incomes = items.GroupBy(i => new { i.AlcoholClass, i.Producer, i.Supplier, Date = i.Date.GetValueOrFakeDefault(), i.TransportInvoiceNumber, i.CustomsDeclarationNumber, DepartmentEntity = jurPersonEx.GetDepartment(i.Store.Id) })
+      return items.GroupBy(i => new { i.AlcoholClass, i.Producer, i.Supplier, Date = i.Date.GetValueOrFakeDefault(), i.TransportInvoiceNumber, i.CustomsDeclarationNumber, DepartmentEntity = jurPersonEx.GetDepartment(i.Store.Id) })
         .ToDictionary(gr => gr.Key, gr => gr.ToList().Select(ti => new AlcoholIncomeReportItem(ti.AlcoholClass, ti.Producer, ti.Supplier, ti.Date.GetValueOrFakeDefault(), ti.TransportInvoiceNumber, ti.CustomsDeclarationNumber, ti.Store) {
           TransactionInfoItems = ti.TransactionInfoItems.Where(tii => IsCorrectIncomeTransaction(gr.Key.DepartmentEntity, tii.Supplier)).ToList()
         })).Where(d => d.Value.Any(i => i.TransactionInfoItems.Any()))
         .Select(gr => CreateIncomeItem(gr.Value.ToList(), jurPersonEx)).GroupBy(i => i.Department).ToDictionary(k => k.Key, v => v.ToList());
-      return incomes;
     }
 
     private Dictionary<DepartmentEntityEx, List<AlcoholReturnItem>> GroupByDepartmentReturnItems(IEnumerable<AlcoholReturnReportItem> items, JurPersonEx jurPersonEx)
@@ -165,9 +163,9 @@ namespace Brarovo.UI.AlcoholTurnover
     private List<AlcoholTurnoverItem> GetTurnoversByInitialBalance(IDictionary<User, decimal> initialBalances, AlcoholClass alcoholClass, DepartmentEntityEx department, IEnumerable<AlcoholTransactionInfoItem> transactionsInfo)
     {
       var turnovers = new List<AlcoholTurnoverItem>();
-      var debitFromProducer = transactionsInfo.GroupBy(transaction => transaction.Producer).Select(group => group.Key).Where(producer => producer != null).ToArray();
+      var transactionProducers = transactionsInfo.GroupBy(transaction => transaction.Producer).Select(group => group.Key).Where(producer => producer != null).ToArray();
 
-      foreach (var producer in debitFromProducer)
+      foreach (var producer in transactionProducers)
       {
         decimal value;
         if (initialBalances.TryGetValue(producer, out value))
@@ -181,7 +179,7 @@ namespace Brarovo.UI.AlcoholTurnover
         }
       }
 
-      foreach (var balance in initialBalances.Where(balance => balance.Key.NotIn(debitFromProducer)).ToDictionary(key => key.Key, value => value.Value).OrderByDescending(kvp => kvp.Value).ThenBy(kvp => kvp.Key))
+      foreach (var balance in initialBalances.Where(balance => balance.Key.NotIn(transactionProducers)).ToDictionary(key => key.Key, value => value.Value).OrderByDescending(kvp => kvp.Value).ThenBy(kvp => kvp.Key))
       {
         turnovers.Add(new AlcoholTurnoverItem(alcoholClass, balance.Key, department) {
           InitialBalance = balance.Value
@@ -196,7 +194,7 @@ namespace Brarovo.UI.AlcoholTurnover
     {
       var turnoverItems = GetTurnoversByInitialBalance(initialBalances, alcoholClass, department, transactionsInfo);
 
-      var creditTransactionsWithoutDate = new List<AlcoholTransactionInfoItem>();
+      var creditTransactionsWithoutProducer = new List<AlcoholTransactionInfoItem>();
       foreach (var infoItem in transactionsInfo)
       {
         if (infoItem.CreditAmount.GetValueOrFakeDefault() == decimal.Zero &&
@@ -208,7 +206,7 @@ namespace Brarovo.UI.AlcoholTurnover
           && infoItem.CreditAmount.GetValueOrFakeDefault() > decimal.Zero
           && (infoItem.Product.Producers == null || !infoItem.Product.Producers.Any() || infoItem.Product.Producers.Count > 1))
         {
-          creditTransactionsWithoutDate.Add(infoItem);
+          creditTransactionsWithoutProducer.Add(infoItem);
           continue;
         }
         if (infoItem.Producer == null && infoItem.DebitAmount.GetValueOrFakeDefault() > decimal.Zero)
@@ -220,8 +218,7 @@ namespace Brarovo.UI.AlcoholTurnover
             turnover = new AlcoholTurnoverItem(alcoholClass, null, department);
             turnoverItems.Add(turnover);
           }
-          var transaction = FillTurnoverItem(turnover, infoItem);
-          turnover.UpdatePropertiesBy(transaction);
+          turnover.UpdatePropertiesBy(FillTurnoverItem(turnover, infoItem));
 
           fifoItemsList.Add(new FifoItem(null, infoItem.DebitAmount.GetValueOrFakeDefault()));
         }
@@ -235,8 +232,7 @@ namespace Brarovo.UI.AlcoholTurnover
             turnover = new AlcoholTurnoverItem(alcoholClass, defaultProducer, department);
             turnoverItems.Add(turnover);
           }
-          var transaction = FillTurnoverItem(turnover, infoItem);
-          turnover.UpdatePropertiesBy(transaction);
+          turnover.UpdatePropertiesBy(FillTurnoverItem(turnover, infoItem));
 
           if (infoItem.DebitAmount.GetValueOrFakeDefault() > decimal.Zero)
           {
@@ -268,7 +264,7 @@ namespace Brarovo.UI.AlcoholTurnover
         }
       }
 
-      foreach (var infoItem in creditTransactionsWithoutDate)
+      foreach (var infoItem in creditTransactionsWithoutProducer)
       {
         var creditAmount = infoItem.CreditAmount.GetValueOrFakeDefault();
 
@@ -284,8 +280,7 @@ namespace Brarovo.UI.AlcoholTurnover
               turnover = new AlcoholTurnoverItem(alcoholClass, null, department);
               turnoverItems.Add(turnover);
             }
-            var transaction = FillTurnoverItem(turnover, CreateСreditTransactionInfoItem(infoItem, creditAmount));
-            turnover.UpdatePropertiesBy(transaction);
+            turnover.UpdatePropertiesBy(FillTurnoverItem(turnover, CreateCreditTransactionInfoItem(infoItem, creditAmount)));
             break;
           }
 
@@ -293,8 +288,7 @@ namespace Brarovo.UI.AlcoholTurnover
           var change = fifoItem.Sum - creditAmount;
           var creditSum = change > decimal.Zero ? creditAmount : fifoItem.Sum;
 
-          var resultTransaction = FillTurnoverItem(item, CreateСreditTransactionInfoItem(infoItem, creditSum));
-          item.UpdatePropertiesBy(resultTransaction);
+          item.UpdatePropertiesBy(FillTurnoverItem(item, CreateCreditTransactionInfoItem(infoItem, creditSum)));
 
           if (change > decimal.Zero)
           {
@@ -310,7 +304,7 @@ namespace Brarovo.UI.AlcoholTurnover
       return turnoverItems;
     }
 
-    private AlcoholTransactionInfoItem CreateСreditTransactionInfoItem(AlcoholTransactionInfoItem infoItem, decimal creditAmount)
+    private AlcoholTransactionInfoItem CreateCreditTransactionInfoItem(AlcoholTransactionInfoItem infoItem, decimal creditAmount)
     {
       return new AlcoholTransactionInfoItem(null, creditAmount, infoItem.Product, infoItem.Supplier, infoItem.TransactionType, infoItem.Producer,
         infoItem.Date.GetValueOrFakeDefault());
@@ -370,12 +364,12 @@ namespace Brarovo.UI.AlcoholTurnover
     private BaseAlcoholTurnoverItem UpdateFromInvoice(BaseAlcoholTurnoverItem item, AlcoholTransactionInfoItem infoItem)
     {
       var result = item.Clone();
-      var st = infoItem.Supplier?.SupplierType;
-      if (st == null && infoItem.Supplier != null && !infoItem.Supplier.RepresentsStore)
+      var supplierType = infoItem.Supplier?.SupplierType;
+      if (supplierType == null && infoItem.Supplier != null && !infoItem.Supplier.RepresentsStore)
       {
-        st = SupplierType.SUPPLIER;
+        supplierType = SupplierType.SUPPLIER;
       }
-      if (st == null)
+      if (supplierType == null)
       {
         var sb = new StringBuilder();
         sb.AppendLine("Неизвестный тип поставщика для проводки:");
@@ -394,11 +388,11 @@ namespace Brarovo.UI.AlcoholTurnover
       {
         return result;
       }
-      if (st == SupplierType.PRODUCER)
+      if (supplierType == SupplierType.PRODUCER)
       {
         result.IncomeAmountFromProducer += infoItem.DebitAmount.GetValueOrFakeDefault();
       }     
-      else if (st == SupplierType.IMPORTER)
+      else if (supplierType == SupplierType.IMPORTER)
       {
         if (version != AlcoholDeclarationVersion.Strong_v37)
         {
@@ -409,7 +403,7 @@ namespace Brarovo.UI.AlcoholTurnover
           result.IncomeAmountFromSupplier += infoItem.DebitAmount.GetValueOrFakeDefault();
         }
       }
-      else if (st == SupplierType.SUPPLIER)
+      else if (supplierType == SupplierType.SUPPLIER)
       {
         if (infoItem.Supplier.RepresentsStore)
         {

@@ -3,7 +3,7 @@ using System.Linq;
 using Brarovo.Common;
 using Brarovo.Data;
 using Brarovo.Framework.Common;
-using IdentityAndSize = System.ValueTuple<Brarovo.Data.AlcoholClass, Brarovo.Data.User, Brarovo.Data.User, System.DateTime, string, string>;
+using RecordGroupingKey = System.ValueTuple<Brarovo.Data.AlcoholClass, Brarovo.Data.User, Brarovo.Data.User, System.DateTime, string, string>;
 
 namespace Brarovo.UI.AlcoholTurnover
 {
@@ -76,9 +76,9 @@ namespace Brarovo.UI.AlcoholTurnover
                 }
                 var result = AggregatedTurnoverRecords.GroupBy(tr => new Plugin.AlcoholDeclaration.DepartmentElement(tr.Department)).ToDictionary(gr => gr.Key, gr => gr.Select(r => r));
 
-                foreach (var e in departments.Where(department => !result.ContainsKey(department)))
+                foreach (var missingDepartment in departments.Where(department => !result.ContainsKey(department)))
                 {
-                    result.Add(e, Enumerable.Empty<AlcoholTurnoverItem>());
+                    result.Add(missingDepartment, Enumerable.Empty<AlcoholTurnoverItem>());
                 }
 
                 return result;
@@ -134,7 +134,7 @@ namespace Brarovo.UI.AlcoholTurnover
 
         private IEnumerable<AlcoholIncomeItem> AggregateIncomeRecords(IEnumerable<AlcoholIncomeItem> records)
         {
-            return records.GroupBy(tr => new IdentityAndSize(tr.AlcoholClass, tr.Producer, tr.Supplier, tr.Date, tr.TransportInvoiceNumber, tr.CustomsDeclarationNumber), (groupItem, items) =>
+            return records.GroupBy(tr => new RecordGroupingKey(tr.AlcoholClass, tr.Producer, tr.Supplier, tr.Date, tr.TransportInvoiceNumber, tr.CustomsDeclarationNumber), (groupItem, items) =>
             {
                 var innerRecords = items.ToList();
                 return new AlcoholIncomeItem(groupItem.Item1, groupItem.Item2, innerRecords.First().Department, groupItem.Item3, groupItem.Item4, groupItem.Item5, groupItem.Item6)
@@ -146,7 +146,7 @@ namespace Brarovo.UI.AlcoholTurnover
 
         private IEnumerable<AlcoholReturnItem> AggregateReturnRecords(IEnumerable<AlcoholReturnItem> records)
         {
-            return records.GroupBy(tr => new IdentityAndSize(tr.AlcoholClass, tr.Producer, tr.Supplier, tr.Date, tr.TransportInvoiceNumber, tr.CustomsDeclarationNumber), (groupItem, items) =>
+            return records.GroupBy(tr => new RecordGroupingKey(tr.AlcoholClass, tr.Producer, tr.Supplier, tr.Date, tr.TransportInvoiceNumber, tr.CustomsDeclarationNumber), (groupItem, items) =>
              {
                  var innerRecords = items.ToList();
                  return new AlcoholReturnItem(groupItem.Item4, groupItem.Item1, innerRecords.First().Department, groupItem.Item2, groupItem.Item3, groupItem.Item5, groupItem.Item6)

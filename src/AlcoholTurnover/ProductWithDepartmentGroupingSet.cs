@@ -51,9 +51,7 @@ namespace Brarovo.UI.AlcoholTurnover
 
         public AlcoholClassWithDepartmentGroupingSet GetAlcoholClassWithDepartmentGroupingSet()
         {
-            var department = DepartmentEntity;
-            var alcoclass = AlcoholClass;
-            return new AlcoholClassWithDepartmentGroupingSet(department, alcoclass);
+            return new AlcoholClassWithDepartmentGroupingSet(DepartmentEntity, AlcoholClass);
         }
     }
 }
