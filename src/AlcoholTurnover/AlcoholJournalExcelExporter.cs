@@ -122,9 +122,9 @@ namespace Brarovo.UI.AlcoholTurnover
 				}
 
 				var groupedByAlcProduct = recordsGroup.GroupBy(record => record.EgaisProductName);
-				foreach (var codeGroup in groupedByAlcProduct.ToList())
+				foreach (var productGroup in groupedByAlcProduct.ToList())
 				{
-					compositeLink.Links.Add(new TextLink(SummaryRow(codeGroup, Resources.AlcoholJournalReportSummaryByProduct + codeGroup.Key, codeSummaryColor)));
+					compositeLink.Links.Add(new TextLink(SummaryRow(productGroup, Resources.AlcoholJournalReportSummaryByProduct + productGroup.Key, codeSummaryColor)));
 				}
 
 				compositeLink.Links.Add(new TextLink(SummaryRow(recordsGroup, Resources.AlcoholJournalReportSummaryByDate, dateSummaryColor)));
@@ -192,7 +192,7 @@ namespace Brarovo.UI.AlcoholTurnover
 					Width = 0.12f,
 					Sides = BorderSide.Left | BorderSide.Right | BorderSide.Top | BorderSide.Bottom
 				},
-				new ExcelExportCell(Convert.ToString(record.EgaisProductName))
+				new ExcelExportCell(record.EgaisProductName)
 				{
 					Width = 0.395f,
 					Sides = BorderSide.Left | BorderSide.Right | BorderSide.Top | BorderSide.Bottom
@@ -328,10 +328,10 @@ namespace Brarovo.UI.AlcoholTurnover
 
 				foreach (var item in row)
 				{
-					var height = e.Graph.Font;
+					var previousFont = e.Graph.Font;
 					if (item.Font != null) e.Graph.Font = item.Font;
 					int width = Convert.ToInt32(fullWidth * item.Width);
-					var size = e.Graph.MeasureString(string.IsNullOrWhiteSpace(item.Text) ? "A" : item.Text, e.Graph.Font, Convert.ToInt32(width), StringFormat.GenericDefault);
+					var size = e.Graph.MeasureString(string.IsNullOrWhiteSpace(item.Text) ? "A" : item.Text, e.Graph.Font, width, StringFormat.GenericDefault);
 					var localHeight = size.Height;
 					size = e.Graph.MeasureString("A");
 					if (item.Height != 0) localHeight = size.Height * item.Height;
@@ -341,12 +341,12 @@ namespace Brarovo.UI.AlcoholTurnover
 						localHeight += (3 * (count));
 					}
 					if (localHeight > maxHeightHeader) maxHeightHeader = localHeight;
-					e.Graph.Font = height;
+					e.Graph.Font = previousFont;
 				}
 
 				foreach (var item in row)
 				{
-					var head = e.Graph.Font;
+					var previousFont = e.Graph.Font;
 					if (item.Font != null) e.Graph.Font = item.Font;
 					float leftBourderReport = (float)Math.Round(fullWidth * item.Left, 4);
 					float widthColumnReport = (float)Math.Round(fullWidth * item.Width, 4);
@@ -362,7 +362,7 @@ namespace Brarovo.UI.AlcoholTurnover
 						XlsExportNativeFormat = exportAsText ? DefaultBoolean.False : DefaultBoolean.Default
 					};
 					e.Graph.DrawBrick(title);
-					e.Graph.Font = head;
+					e.Graph.Font = previousFont;
 				}
 			}
 		}

@@ -19,7 +19,7 @@ namespace Brarovo.UI.AlcoholTurnover {
     public class AlcoholJournalForm : XtraUserControl {
 
         /// <summary>
-        /// Assigned only in SetDeclarationControl, while the refresh and print handlers use it
+        /// Assigned only in SetJournalControl, while the refresh and print handlers use it
         /// directly, so those handlers depend on a journal having been set first.
         /// </summary>
         private AlcoholJournalReportController controller;
@@ -46,7 +46,7 @@ namespace Brarovo.UI.AlcoholTurnover {
         /// The controller is built first, the tabs are created from its report list, and only then
         /// is the report shown.
         /// </summary>
-        private void SetDeclarationControl(AlcoholJournalSettings settingsToSet) {
+        private void SetJournalControl(AlcoholJournalSettings settingsToSet) {
             tabbedAlcoholDeclarationControl.Visible = true;
 
             controller = new AlcoholJournalReportController(this, settingsToSet);
@@ -72,7 +72,7 @@ namespace Brarovo.UI.AlcoholTurnover {
             using (var newJournalForm = new NewJournalForm(settings)) {
                 if (newJournalForm.ShowDialog(MainFormInstance.MainForm) == DialogResult.OK) {
                     settings = newJournalForm.GetSettings();
-                    SetDeclarationControl(settings);
+                    SetJournalControl(settings);
 
                     TabManager.INSTANCE.SetCurrentTabCaption(string.Format(Resources.AlcoholJournalReportTitle, settings.DateFrom.Date, settings.DateTo));
                 }

@@ -114,11 +114,11 @@ namespace Brarovo.UI.AlcoholTurnover
 
                 foreach (var productGroup in productGroups)
                 {
-                    var controller = productGroup.Key;
+                    var egaisProduct = productGroup.Key;
                     var amount = productGroup.Value.Sum(item => item.Amount ?? 0);
 
 
-                    records.Add(new AlcoholJournalRecord(number++, saleDate, controller, amount));
+                    records.Add(new AlcoholJournalRecord(number++, saleDate, egaisProduct, amount));
                 }
             }
 
@@ -186,7 +186,7 @@ namespace Brarovo.UI.AlcoholTurnover
 
                 if (e.Column == columnEgaisProduct)
                 {
-                    e.DisplayText = Convert.ToString(item.EgaisProductName);
+                    e.DisplayText = item.EgaisProductName;
                     return;
                 }
             }

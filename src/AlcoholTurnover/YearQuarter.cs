@@ -64,8 +64,7 @@ namespace Brarovo.UI.AlcoholTurnover
 			get
 			{
 				var quarter = (int)Math.Ceiling(DateTime.Now.Month / 3.0);
-				var result = values.FirstOrDefault(v => v.Code == quarter);
-				return result;
+				return values.FirstOrDefault(v => v.Code == quarter);
 			}
 		}
 
