@@ -235,9 +235,9 @@ namespace Brarovo.UI.AlcoholTurnover
             var turnoverNodes = rootTurnoverNode.SelectNodes(TurnoverNode);
             if (turnoverNodes == null) return retVal;
 
-            foreach (var tNodes in turnoverNodes)
+            foreach (var turnoverNode in turnoverNodes)
             {
-                var turnoverElement = (XmlElement) tNodes;
+                var turnoverElement = (XmlElement) turnoverNode;
                 var alcoholCodeStr = turnoverElement.GetAttribute(AlcoholCode);
                 var alcoholClass = EntityManager.INSTANCE.GetAll<AlcoholClass>().FirstOrDefault(item => item.Code == alcoholCodeStr);
                 if (alcoholClass == null) continue;

@@ -23,7 +23,7 @@ namespace Brarovo.UI.AlcoholTurnover
         private TabbedAlcoholDeclarationControl tabbedAlcoholDeclarationControl;
         private AlcoholDeclarationController alcoholDeclarationController;
         private RequisitesEditor requisitesEditorDialog;
-        private IDeclarationMainSettings newDeclarationDialog;
+        private IDeclarationMainSettings declarationSettings;
         private bool isExStyle;
         private string loadIncomeBalanceError;
 
@@ -169,7 +169,7 @@ namespace Brarovo.UI.AlcoholTurnover
                     dialog.SupportsCancellation = true;
 
                     dialog.DoWork += DoLoadDeclaration;
-                    dialog.RunWorkerCompleted += CompletedRefreshExternalStrategies;
+                    dialog.RunWorkerCompleted += CompletedLoadDeclaration;
 
                     // ReSharper disable once PossibleNullReferenceException
                     dialog.ShowDialog(loadDialog.FileName);
@@ -191,7 +191,7 @@ namespace Brarovo.UI.AlcoholTurnover
             }
         }
 
-        private void CompletedRefreshExternalStrategies(object sender, RunWorkerCompletedEventArgs e)
+        private void CompletedLoadDeclaration(object sender, RunWorkerCompletedEventArgs e)
         {
             if (e.Result is string)
             {
@@ -229,7 +229,7 @@ namespace Brarovo.UI.AlcoholTurnover
                 saveModel.Settings.Creator = AlcoholDeclarationTypesProvider.Instance.GetCreator(version);
             }
 
-            newDeclarationDialog = saveModel.Settings;
+            declarationSettings = saveModel.Settings;
             var alcoholDataLoader = new AlcoholDataLoader();
             alcoholDataLoader.Load();
             var requisites = LoadOrganizationRequisites(alcoholDataLoader.ExStyle);
@@ -237,7 +237,7 @@ namespace Brarovo.UI.AlcoholTurnover
             isExStyle = alcoholDataLoader.ExStyle;
 
             SetDeclarationControl(requisites, saveModel.Settings, false);
-            PrepareTabPage(newDeclarationDialog);
+            PrepareTabPage(declarationSettings);
 
             if (alcoholDeclarationController == null)
             {
@@ -356,12 +356,12 @@ namespace Brarovo.UI.AlcoholTurnover
             if (!exStyle)
             {
                 requisitesEditorDialog?.Dispose();
-                requisitesEditorDialog = new RequisitesEditor(newDeclarationDialog.JurPerson.Id);
-                requisitesEditorDialog.ApplyJurPerson(newDeclarationDialog.JurPerson);
+                requisitesEditorDialog = new RequisitesEditor(declarationSettings.JurPerson.Id);
+                requisitesEditorDialog.ApplyJurPerson(declarationSettings.JurPerson);
                 return requisitesEditorDialog.GetRequisites();
             }
 
-            return new AlcDecOrganizationRequisites(newDeclarationDialog.JurPerson);
+            return new AlcDecOrganizationRequisites(declarationSettings.JurPerson);
         }
 
         //экшн кнопка "Сформировать распечатки по первичным данным из документов"
@@ -379,8 +379,8 @@ namespace Brarovo.UI.AlcoholTurnover
         //экшн кнопка "Экспорт декларации"
         private void btnExportToXml_Click(object sender, EventArgs e)
         {
-            alcoholDeclarationController.ExportDeclaration(newDeclarationDialog.YearQuarterValue,
-                newDeclarationDialog.Year, (bool) rgrCorrectionOrOriginal.EditValue,
+            alcoholDeclarationController.ExportDeclaration(declarationSettings.YearQuarterValue,
+                declarationSettings.Year, (bool) rgrCorrectionOrOriginal.EditValue,
                 Convert.ToInt32(edtCorrectionNumber.EditValue)
             );
         }
@@ -398,8 +398,8 @@ namespace Brarovo.UI.AlcoholTurnover
         //экшн кнопка "Печать крепкого алкоголя"
         private void btnPrintStronAlcDec_Click(object sender, EventArgs e)
         {
-            alcoholDeclarationController.PrintReport(newDeclarationDialog.YearQuarterValue,
-                newDeclarationDialog.Year, (bool) rgrCorrectionOrOriginal.EditValue,
+            alcoholDeclarationController.PrintReport(declarationSettings.YearQuarterValue,
+                declarationSettings.Year, (bool) rgrCorrectionOrOriginal.EditValue,
                 Convert.ToInt32(edtCorrectionNumber.EditValue)
             );
         }
@@ -439,13 +439,13 @@ namespace Brarovo.UI.AlcoholTurnover
             loader.Load();
 
             var dialog = new NewDeclarationDialog(AlcoholDeclarationTypesProvider.Instance, loader.JurPersons);
-            if (((DevExpress.XtraEditors.XtraForm) dialog).ShowDialog() == DialogResult.OK)
+            if (dialog.ShowDialog() == DialogResult.OK)
             {
-                newDeclarationDialog = dialog;
+                declarationSettings = dialog;
                 var requisites = LoadOrganizationRequisites(loader.ExStyle);
                 btnRequisitesEdit.Enabled = !loader.ExStyle;
-                SetDeclarationControl(requisites, newDeclarationDialog);
-                PrepareTabPage(newDeclarationDialog);
+                SetDeclarationControl(requisites, declarationSettings);
+                PrepareTabPage(declarationSettings);
                 isExStyle = loader.ExStyle;
             }
         }

@@ -18,9 +18,8 @@ namespace Brarovo.UI.AlcoholTurnover
         {
             Settings = new AlcoholDeclarationSerializableSetting(settings);
 
-            var models2 = models.ToDictionary(pair => pair.Key, pair => new AlcoholDeclarationSerializableModel(pair.Value));
             Models = new SerializableDictionary<Guid, AlcoholDeclarationSerializableModel>();
-            Models.AddRange(models2);
+            Models.AddRange(models.ToDictionary(pair => pair.Key, pair => new AlcoholDeclarationSerializableModel(pair.Value)));
         }
 
         public AlcoholDeclarationSerializableSetting Settings { get; set; }
