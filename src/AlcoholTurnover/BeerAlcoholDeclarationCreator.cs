@@ -46,8 +46,7 @@ namespace Brarovo.UI.AlcoholTurnover
             xmlDocument.DocumentElement.SetElementAttribute("ДатаДок", DateTime.Today.ToString("dd.MM.yyyy"));
 
             SetElementReportingForm(xmlDocument, reportYearQuarter, reportYear, corrective, correctionNumber);
-            var incomeRecords = model.AggregatedIncomeRecords.Distinct().ToList();
-            SetElementDictionaries(xmlDocument, model.AggregatedTurnoverRecords.Distinct().ToList(), incomeRecords,
+            SetElementDictionaries(xmlDocument, model.AggregatedTurnoverRecords.Distinct().ToList(), model.AggregatedIncomeRecords.Distinct().ToList(),
                 model.AggregatedReturnRecords.Distinct().ToList());
 
             SetElementDocument(xmlDocument, model);
@@ -92,7 +91,7 @@ namespace Brarovo.UI.AlcoholTurnover
             if (!IsNewVersion)
             {
                 departmentElement.SetElementAttribute("НаличиеОборота",
-                    ThereIsStrongAlcoholTurnover(turnoverEntry.Value, incomeItems) ? "true" : "false");
+                    ThereIsAlcoholTurnover(turnoverEntry.Value, incomeItems) ? "true" : "false");
             }
 
             var addressElement = departmentElement.FindOrCreateElement("АдрОрг");
@@ -258,7 +257,7 @@ namespace Brarovo.UI.AlcoholTurnover
             }
         }
 
-        private bool ThereIsStrongAlcoholTurnover(System.Collections.Generic.IEnumerable<AlcoholTurnoverItem> turnoverItems, System.Collections.Generic.IEnumerable<AlcoholIncomeItem> incomeItems)
+        private bool ThereIsAlcoholTurnover(System.Collections.Generic.IEnumerable<AlcoholTurnoverItem> turnoverItems, System.Collections.Generic.IEnumerable<AlcoholIncomeItem> incomeItems)
         {
             return turnoverItems.Any(rec => rec.AlcoholClass != null) || incomeItems.Any(rec => rec.AlcoholClass != null);
         }
@@ -341,9 +340,9 @@ namespace Brarovo.UI.AlcoholTurnover
             if (!suppliers.Any())
                 return;
 
-            foreach (var supplierOrImposter in suppliers)
+            foreach (var supplier in suppliers)
             {
-                AddDictionarySupplierElement(parentElement, supplierOrImposter);
+                AddDictionarySupplierElement(parentElement, supplier);
             }
         }
 

@@ -25,7 +25,7 @@ namespace Brarovo.UI.AlcoholTurnover
 
 				private const string RequisitesFileName = @"AlcoholTurnover\OrgRequisites";
 				private Guid jurPersonId;
-				private List<AlcDecOrganizationRequisites> requisitesesList = new List<AlcDecOrganizationRequisites>();
+				private List<AlcDecOrganizationRequisites> requisitesList = new List<AlcDecOrganizationRequisites>();
 				private List<LicenseElement> licenses = new List<LicenseElement>();
 
 				//версия отчета
@@ -60,7 +60,7 @@ namespace Brarovo.UI.AlcoholTurnover
 								{ SaleTypeItem6.Number, SaleTypeItem6 }
 						};
 				private readonly List<SaleTypeGridRecord> saleTypeRecords = new List<SaleTypeGridRecord>();
-				private readonly Dictionary<Guid, string> saleTypeSavedRequesites = new Dictionary<Guid, string>();
+				private readonly Dictionary<Guid, string> savedSaleTypesByDepartmentId = new Dictionary<Guid, string>();
 
 				public RequisitesEditor(Guid jurPersonId)
 				{
@@ -90,7 +90,7 @@ namespace Brarovo.UI.AlcoholTurnover
 
 						labelVersion.Text = string.Format("v. {0}", PluginVersion);
 
-						txtCountryCode.EditValue = 643;
+						txtCountryCode.EditValue = AddressElement.CountryCodeRus;
 
 						scrollableControl.AutoScrollMinSize = new System.Drawing.Size(tableLayoutPanel1.Size.Width - 20, tableLayoutPanel1.Size.Height);
 				}
@@ -140,27 +140,27 @@ namespace Brarovo.UI.AlcoholTurnover
 
 								using (var file = new FileStream(xmlFile, FileMode.Open, FileAccess.Read))
 								{
-										requisitesesList =
+										requisitesList =
 												(List<AlcDecOrganizationRequisites>)serializer.Deserialize(file);
 								}
 
-								if (requisitesesList != null)
+								if (requisitesList != null)
 								{
-										foreach (var requisitese in requisitesesList)
+										foreach (var requisites in requisitesList)
 										{
-												requisitese.SaleTypesByDepartmentId
-														= requisitese.SaleTypesByDepartmentIdList.ToDictionary(
+												requisites.SaleTypesByDepartmentId
+														= requisites.SaleTypesByDepartmentIdList.ToDictionary(
 																r => r.DepartmentId,
 																r => r.SaleType);
 										}
 
-										ApplyRequisitesToControls(requisitesesList.FirstOrDefault(r => r.JurPersonId == id));
+										ApplyRequisitesToControls(requisitesList.FirstOrDefault(r => r.JurPersonId == id));
 								}
 						}
 						catch (Exception ex)
 						{
 								// with no list, saving fails and leaves the file that couldn't be read as it is
-								requisitesesList = null;
+								requisitesList = null;
 								GuiUtil.ShowErrorMessage(this, Resources.RequisitesEditorLoadFailure);
 								Log.Error("Loading requisites failed", ex);
 						}
@@ -207,7 +207,7 @@ namespace Brarovo.UI.AlcoholTurnover
 								licenses.AddRange(requisites.Licenses);
 						}
 
-						DictionaryHelper.Set(saleTypeSavedRequesites, requisites.SaleTypesByDepartmentId);
+						DictionaryHelper.Set(savedSaleTypesByDepartmentId, requisites.SaleTypesByDepartmentId);
 				}
 
 				private AlcDecOrganizationRequisites GetRequisitesFromControls()
@@ -316,7 +316,7 @@ namespace Brarovo.UI.AlcoholTurnover
 
 										string typeName;
 										SaleTypeItem type;
-										if (saleTypeSavedRequesites.TryGetValue(department.Id, out typeName)
+										if (savedSaleTypesByDepartmentId.TryGetValue(department.Id, out typeName)
 												&& typeName != null
 												&& SaleTypeItems.TryGetValue(typeName, out type))
 										{
@@ -475,7 +475,7 @@ namespace Brarovo.UI.AlcoholTurnover
 
 				private void SaveRequisites()
 				{
-						var requisiteseditor = GetRequisitesFromControls();
+						var requisites = GetRequisitesFromControls();
 
 						try
 						{
@@ -487,13 +487,13 @@ namespace Brarovo.UI.AlcoholTurnover
 										dir.Create();
 								}
 
-								requisitesesList.RemoveAll(r => r.JurPersonId == requisiteseditor.JurPersonId);
-								requisitesesList.Add(requisiteseditor);
+								requisitesList.RemoveAll(r => r.JurPersonId == requisites.JurPersonId);
+								requisitesList.Add(requisites);
 
 								var serializer = new XmlSerializer(typeof(List<AlcDecOrganizationRequisites>));
 								using (var file = new FileStream(xmlFile, FileMode.Create, FileAccess.Write))
 								{
-										serializer.Serialize(file, requisitesesList);
+										serializer.Serialize(file, requisitesList);
 								}
 						}
 						catch (Exception ex)
